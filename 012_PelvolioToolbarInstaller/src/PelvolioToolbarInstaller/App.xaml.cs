@@ -1,0 +1,4 @@
+namespace PelvolioToolbarInstaller {
+    public partial class App : System.Windows.Application {
+    }
+}
