@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pelrenor.PelvoLio.Plugins;
 using ARCSLoaderForPelvoLio;
 using ARCSGMLoader.Dialogs;
 
