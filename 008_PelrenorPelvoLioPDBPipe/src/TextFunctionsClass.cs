@@ -3,8 +3,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-using PCSS;
-using PService;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {

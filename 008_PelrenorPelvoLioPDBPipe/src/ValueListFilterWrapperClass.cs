@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using PCSS;
-using PService;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.CustomMarshalers;
-using PCSS;
-using PService;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices.CustomMarshalers;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {
-	using PCSS;
 
 	/// <summary>
     /// Represents a parameter which should be passed to a query function.

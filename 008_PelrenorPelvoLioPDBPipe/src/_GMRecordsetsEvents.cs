@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using PCSS;
-using PService;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {
@@ -21,7 +19,7 @@ namespace Pelrenor.PelvoLio.PDBPipe
         /// <param name="vbCanceled">Boolean State to determine how to handle the pending append.</param>
         void BeforeAppend(
         [In, MarshalAs(UnmanagedType.Interface)] GRecordset pGRecordset,
-        out bool vbCanceled);
+        ref bool vbCanceled);
 
         /// <summary>
         /// This event is fired after a recordset is appended.
@@ -39,7 +37,7 @@ namespace Pelrenor.PelvoLio.PDBPipe
         /// <param name="vbCanceled">Boolean State to determine how to handle the pending removal.</param>
         void BeforeRemove(
         [In, MarshalAs(UnmanagedType.Interface)] GRecordset pGRecordset,
-        out bool vbCanceled);
+        ref bool vbCanceled);
 
         /// <summary>
         /// This event is fired after a recordset is removed.

@@ -22,7 +22,7 @@ namespace Pelrenor.PelvoLio.PDBPipe
         /// </summary>
         void RecordProcessed
         (
-            [In] int NumberOfRecordsProcessed, out bool pvbCancelRemainingRecords
+            [In] int NumberOfRecordsProcessed, ref bool pvbCancelRemainingRecords
         );
     }
 

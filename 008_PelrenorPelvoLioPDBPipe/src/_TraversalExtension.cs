@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.CustomMarshalers;
-using PCSS;
-using PService;
 
 namespace Pelrenor.PelvoLio.PDBPipe
 {

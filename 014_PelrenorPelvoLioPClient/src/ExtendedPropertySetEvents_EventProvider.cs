@@ -81,7 +81,6 @@ namespace Pelrenor.PelvoLio.PClient {
         }
         
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

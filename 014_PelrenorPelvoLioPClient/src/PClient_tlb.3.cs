@@ -147,12 +147,12 @@ namespace Pelrenor.PelvoLio.PClient
         void AfterRemoveObject([In, MarshalAs(UnmanagedType.IDispatch)] object pGMObject, [In] bool vbCancel);
         void AfterClearObjects([In] bool vbCancel);
         /// <summary>
-        /// The Before events take pvbCancel as an out value; a handler must assign it, and true
+        /// The Before events take pvbCancel by ref; a handler must assign it, and true
         /// asks the server to cancel the change.
         /// </summary>
-        void BeforeAddObject([In, MarshalAs(UnmanagedType.IDispatch)] object pGMObject, out bool pvbCancel);
-        void BeforeRemoveObject([In, MarshalAs(UnmanagedType.IDispatch)] object pGMObject, out bool pvbCancel);
-        void BeforeClearObjects(out bool pvbCancel);
+        void BeforeAddObject([In, MarshalAs(UnmanagedType.IDispatch)] object pGMObject, ref bool pvbCancel);
+        void BeforeRemoveObject([In, MarshalAs(UnmanagedType.IDispatch)] object pGMObject, ref bool pvbCancel);
+        void BeforeClearObjects(ref bool pvbCancel);
         /// <summary>
         /// Hidden placeholder event kept so the member layout matches the type library.
         /// </summary>

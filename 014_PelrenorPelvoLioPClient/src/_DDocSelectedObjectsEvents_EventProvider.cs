@@ -587,11 +587,10 @@ namespace Pelrenor.PelvoLio.PClient {
         }
         
         /// <summary>
-        /// GC.SuppressFinalize after the explicit Finalize call keeps the garbage collector from
+        /// GC.SuppressFinalize keeps the garbage collector from
         /// running a finalizer for this object later.
         /// </summary>
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -471,63 +471,54 @@ namespace Pelrenor.PelvoLio.PView
     /// _ILegendEvents_AfterLegendChangeEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_AfterLegendChangeEventHandler([System.Runtime.InteropServices.In()] short shChangeType, [System.Runtime.InteropServices.In()] bool vbCancel);
     
     /// <summary>
     /// _ILegendEvents_AfterLegendEntryAppendEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_AfterLegendEntryAppendEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] bool vbCancelled);
     
     /// <summary>
     /// _ILegendEvents_AfterLegendEntryChangeEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_AfterLegendEntryChangeEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] short shChangeType, [System.Runtime.InteropServices.In()] bool vbCancel);
     
     /// <summary>
     /// _ILegendEvents_AfterLegendEntryMoveEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_AfterLegendEntryMoveEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntries pobjLegendEntries, [System.Runtime.InteropServices.In()] int lIndex, [System.Runtime.InteropServices.In()] bool vbCancel);
     
     /// <summary>
     /// _ILegendEvents_AfterLegendEntryRemoveEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_AfterLegendEntryRemoveEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntries pobjLegendEntries, [System.Runtime.InteropServices.In()] int lIndex, [System.Runtime.InteropServices.In()] bool vbCancel);
     
     /// <summary>
     /// _ILegendEvents_BeforeLegendChangeEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_BeforeLegendChangeEventHandler([System.Runtime.InteropServices.In()] short shChangeType, out bool pvbCancel);
     
     /// <summary>
     /// _ILegendEvents_BeforeLegendEntryAppendEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_BeforeLegendEntryAppendEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntries pobjLegendEntries, [System.Runtime.InteropServices.In()] int lIndex, out bool pvbCancel);
     
     /// <summary>
     /// _ILegendEvents_BeforeLegendEntryChangeEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_BeforeLegendEntryChangeEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] short shChangeType, out bool pvbCancel);
     
     /// <summary>
     /// _ILegendEvents_BeforeLegendEntryMoveEventHandler Delegate
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _ILegendEvents_BeforeLegendEntryMoveEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntry pobjLegendEntry, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Pelrenor.PelvoLio.PView.LegendEntries pobjLegendEntries, [System.Runtime.InteropServices.In()] int lIndex, out bool pvbCancel);
 }
 #pragma warning restore 1591

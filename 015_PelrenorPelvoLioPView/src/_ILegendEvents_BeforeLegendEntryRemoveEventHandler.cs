@@ -7,6 +7,5 @@ namespace Pelrenor.PelvoLio.PView
     /// Raised before a legend entry is removed; setting pvbCancel to true keeps the entry.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void _ILegendEvents_BeforeLegendEntryRemoveEventHandler([In()] [MarshalAs(UnmanagedType.Interface)] LegendEntry pobjLegendEntry, out bool pvbCancel);
 }

@@ -7,6 +7,5 @@ namespace Pelrenor.PelvoLio.PView
     /// Carries no arguments, so handlers must re-read the style to learn what changed.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(((short)(16)))]
     public delegate void _StyleDefinitionEvents_ChangeEventHandler();
 }
