@@ -565,8 +565,8 @@ namespace ArcsForGis.BusinessLayer.Chart
                                     Decryption decryptor = new Decryption();
                                     byte[] headerBytes = headerString.ConvertToByteArray(0, headerString.Length);
                                     byte[] decryptKey = new byte[6];
-                                    decryptor.Key(headerBytes, decryptKey, headerString.Length);
-                                    decryptor.Decrypt(data, (int)index.PositionOffset, index.TileLength, decryptKey, dataInfo.Packet.ChartKey, 4);
+                                    decryptor.Ahf(headerBytes, decryptKey, headerString.Length);
+                                    decryptor.Cda(data, (int)index.PositionOffset, index.TileLength, decryptKey, dataInfo.Packet.ChartKey, 4);
                                     ReadChrEntry(data, index.PositionOffset, pal, tile);
                                     if (layout != null)
                                     {
@@ -805,7 +805,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                     }
                     offset += 7;
 
-                    Debug.Assert(data.IsEndOfRecord(offset));
+                    Debug.Assert(HcrfFormatFunctions.IsEndOfRecord(data, offset));
                     offset += 3;
                 }
             }

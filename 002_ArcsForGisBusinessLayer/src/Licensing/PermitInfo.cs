@@ -3,6 +3,7 @@ using System.IO;
 using ArcsForGis.BusinessLayer.Chart.ArcTypes;
 using ArcsForGis.Common;
 using ArcsForGis.Common.Cipher;
+using ArcsForGis.Common.Messaging;
 
 namespace ArcsForGis.BusinessLayer.Licensing
 {

@@ -1,4 +1,3 @@
-using ArcsForGis.Common.Collections;
 using ArcsForGis.BusinessLayer.Licensing.Hasp;
 
 namespace ArcsForGis.BusinessLayer.Licensing

@@ -10,7 +10,6 @@ using ArcsForGis.Common.Resources;
 using ArcsForGis.Common.Messaging;
 using ArcsForGis.Common.Cipher;
 using ArcsForGis.BusinessLayer.Chart;
-using ArcsForGis.BusinessLayer.Messaging;
 
 namespace ArcsForGis.BusinessLayer.Licensing
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using ArcsForGis.BusinessLayer.Security;
 using Aladdin.HASP;
 using SafeNet.Sentinel;
-using ArcsForGis.Common.License.Enum;
 
 #endregion
 
