@@ -2,7 +2,6 @@ using ArcsForGis.BusinessLayer.Chart.ArcTypes;
 using ArcsForGis.BusinessLayer.Licensing;
 using ArcsForGis.Common;
 using ArcsForGis.Common.Cipher;
-using ArcsForGis.Common.geom;
 using ArcsForGis.Common.Messaging;
 using ArcsForGis.Common.Resources;
 using System;

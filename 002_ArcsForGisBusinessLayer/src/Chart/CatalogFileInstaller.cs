@@ -382,7 +382,7 @@ namespace ArcsForGis.BusinessLayer.Chart
         /// <summary>
         /// Copies the CDV, Pointer and Catalog files from the source to the ARCS folder.
         /// </summary>
-        private bool CopyData()
+        internal bool CopyData()
         {
             // Each step is attempted even after an earlier one fails, so as many files as possible
             // get installed. The result is false if any copy fails.

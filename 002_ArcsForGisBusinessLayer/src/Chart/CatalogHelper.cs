@@ -10,7 +10,7 @@ namespace ArcsForGis.BusinessLayer.Chart
     {
         /// <summary>
         /// Charts are grouped by the first three digits of their digits, zero-padded to five.
-        /// "1234A" gives 01234, so the path is basePath + RasterFileDirectory + "012\1234A\". A
+        /// "1234A" gives 01234, so the path is basePath + RasterFileDirectory + "\012\1234A\". A
         /// chart number without digits makes Convert.ToInt32 throw FormatException.
         /// </summary>
         public static string GetDirectoryName(string basePath, string chartNo)
@@ -30,6 +30,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             StringBuilder dirPath = new StringBuilder();
             dirPath.Append(basePath);
             dirPath.Append(ArcsForGisResource.RasterFileDirectory);
+            dirPath.Append("\\");
             dirPath.Append(threeDigitNumericpart);
             dirPath.Append("\\");
             dirPath.Append(chartNo);

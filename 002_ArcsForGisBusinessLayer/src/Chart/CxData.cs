@@ -123,9 +123,22 @@ namespace ArcsForGis.BusinessLayer.Chart
 
         #region Construction
 
+        /// <summary>
+        /// The sets of charts a CxData can hold.
+        /// </summary>
+        public enum TypeofChartSet
+        {
+            ArcsRasterCharts
+        }
+
+        public static CxData FetchSingleton(TypeofChartSet chartSet)
+        {
+            return FetchSingleton((int)chartSet);
+        }
+
         public static CxData FetchSingleton(int refresh)
         {
-            if (_cxData != null)
+            if (_cxData == null)
             {
                 _cxData = new CxData();
             }
@@ -485,7 +498,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             string path = CatalogHelper.GetDirectoryName("", packet.HdrInfo.RecordInfo.ChartNo);
 
             entry.Chart = chartNo;
-            entry.AdmPath = String.Format("{0}{1}.ADM", path, chartNo);
+            entry.AdmPath = String.Format("{0}{1}.adm", path, chartNo);
             entry.Title = lyt.Panel.PanelGeneralInfo.PanelTitle;
             entry.Scale = String.Format("1:{0}", lyt.Panel.PanelGeneralInfo.Scale);
 
@@ -519,7 +532,7 @@ namespace ArcsForGis.BusinessLayer.Chart
 
             foreach (PointInfo point in lyt.Panel.VertexList)
             {
-                var pos = NormalisedGeoPosition.Fetch(point.Pos.Latitude.Position - EWShift, point.Pos.Longitude.Position - NSShift);
+                var pos = NormalisedGeoPosition.Fetch(point.Pos.Latitude.Position - NSShift, point.Pos.Longitude.Position - EWShift);
                 entry.Bounds.Add(pos);
             }
         }

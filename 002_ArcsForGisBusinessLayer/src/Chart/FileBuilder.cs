@@ -64,8 +64,8 @@ namespace ArcsForGis.BusinessLayer.Chart
 
             #endregion
 
-            // For chart "0123", this gives the chart directory followed by "0123.HDR".
-            string hdrFile = string.Format("{0}{1}.HDR", _raschtPath, _currentChartNo);
+            // For chart "0123", this gives the chart directory followed by "0123.hdr".
+            string hdrFile = string.Format("{0}{1}.hdr", _raschtPath, _currentChartNo);
             _currentPacket = PacketInfo.Fetch();
 
             // Read the header file.

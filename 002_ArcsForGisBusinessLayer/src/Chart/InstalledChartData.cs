@@ -50,6 +50,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             // On failure InstalledList is left as it was, which is null before the first success.
             if (bFound)
             {
+                _cxData.BuildListOfInstalledCharts();
                 InstalledList = GetInstalledCharts_All(packetInfoList);
             }
         }

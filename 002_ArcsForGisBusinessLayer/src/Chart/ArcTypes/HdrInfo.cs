@@ -1,3 +1,5 @@
+using ArcsForGis.Common;
+
 namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
 {
   /// <summary>
