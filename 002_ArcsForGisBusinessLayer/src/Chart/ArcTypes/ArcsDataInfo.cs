@@ -8,7 +8,7 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
   {
     public static ChrInfo Raster { get; set; }
 
-    public PacketInfo Packet { get; private set; }
+    public PacketInfo Packet { get; protected set; }
     public IndexInfo IndexChi { get; private set; }
     public PaletteInfo Palette { get; private set; }
 
@@ -17,7 +17,7 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
       return new ArcsDataInfo { Packet = packet };
     }
 
-    private ArcsDataInfo()
+    protected ArcsDataInfo()
     { }
 
     /// <summary>
