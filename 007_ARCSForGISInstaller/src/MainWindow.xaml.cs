@@ -354,7 +354,7 @@ namespace ARCSForGISInstaller
 
                 if (flag == 0)
                 {
-                    // With no tab found, any hidden tab is first switched to visible, and then a
+                    // With no tab found, AlterWorkflowAttbr finds nothing to change, and then a
                     // new visible "My Workflow" tab is appended.
                     AlterWorkflowAttbr(path);
                     CreateWorkflowAttbr(path);
@@ -438,10 +438,9 @@ namespace ARCSForGISInstaller
                 doc.XmlResolver = null;
                 doc.Load(filePath);
 
-                // The XPath matches on the attribute value only, not on the tab name, so the first
-                // tab of any name holding findelementval is changed. Arguments must not contain a
-                // single quote, or the query is malformed and the catch below shows the error.
-                String xq = "GMRibbonCustomUI/tabs/tab[@" + element + "='" + findelementval + "']";
+                // Only the "My Workflow" tab is matched. Arguments must not contain a single quote,
+                // or the query is malformed and the catch below shows the error.
+                String xq = "GMRibbonCustomUI/tabs/tab[@name='My Workflow'][@" + element + "='" + findelementval + "']";
                 XmlNode node = doc.SelectSingleNode(xq);
 
                 if (node != null)
@@ -476,12 +475,12 @@ namespace ARCSForGISInstaller
 
             path_xmlcomndset = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\ARCS";
             RegistryHelper registryHelper = RegistryHelper.FetchSingleton();
-            path_dll = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/");
+            path_dll = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/").TrimEnd('\\');
             // During install, CheckArchitecture has already created this per-user folder, so this
             // check passes for the version being installed and the tool path gets set.
             if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + regPath))
             {
-                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Hexagon\PelvoLio Professional\Program";
+                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
 
             }
 
@@ -522,9 +521,9 @@ namespace ARCSForGISInstaller
 
             path_xmlcomndset = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\ARCS";
             RegistryHelper registryHelper = RegistryHelper.FetchSingleton();
-            path_dll = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/");
+            path_dll = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/").TrimEnd('\\');
             // Versions are checked from 13.00 up to 16.00, and the first existing per-user folder
-            // wins. 13.00 and 14.00 use one program folder, 15.00 and 16.00 the other.
+            // wins.
             if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
             {
                 _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
@@ -535,11 +534,11 @@ namespace ARCSForGISInstaller
             }
             else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\15.00"))
             {
-                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Hexagon\PelvoLio Professional\Program";
+                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
             }
             else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00"))
             {
-                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Hexagon\PelvoLio Professional\Program";
+                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
             }
 
 
@@ -548,8 +547,8 @@ namespace ARCSForGISInstaller
             if (path_xmlcomndset != null && path_dll != null && _CommandLineAppToRun != null)
             {
 
-                // Only the ribbon file of the first version found is edited. Its first tab with
-                // visible="1", whatever its name, is set to "0".
+                // Only the ribbon file of the first version found is edited. Its "My Workflow" tab
+                // with visible="1" is set to "0".
                 if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
                 {
                     string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00";
@@ -621,7 +620,7 @@ namespace ARCSForGISInstaller
 
 
                     ProcessStartInfo proc1 = new ProcessStartInfo(_CommandLineAppToRun + @"\InstallAppCmd.exe");
-                proc1.Arguments = "InstallAppCmd /u /s /cmdset ARCSForPelvolio2015 /loc \"" + path_xmlcomndset + "\" /dll \"" + path_dll + "\"";
+                proc1.Arguments = "InstallAppCmd /u /s /cmdset ARCSForPelvolio /loc \"" + path_xmlcomndset + "\" /dll \"" + path_dll + "\"";
                 System.Diagnostics.Process.Start(proc1);
                 System.Windows.MessageBox.Show("Ribbon Toolbar Un-Installed sucessfully");
             }

@@ -1,0 +1,4 @@
+namespace ARCSForGISInstaller {
+    public partial class App : System.Windows.Application {
+    }
+}
