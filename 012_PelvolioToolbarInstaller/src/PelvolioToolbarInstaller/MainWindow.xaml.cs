@@ -54,9 +54,9 @@ namespace PelvolioToolbarInstaller
 
             RegistryHelper oRegHelp = RegistryHelper.FetchSingleton();
             // An empty registry value is taken to mean the viewer is not installed. Double slashes
-            // are collapsed and quotes removed because the path is later wrapped in quotes as the
-            // /dll argument.
-            _CommandDirectory = oRegHelp.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/").Replace("\"", "");
+            // are collapsed, and quotes and the trailing backslash removed, because the path is later
+            // wrapped in quotes as the /dll argument.
+            _CommandDirectory = oRegHelp.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/").Replace("\"", "").TrimEnd('\\');
 
             // Only an exact, case-sensitive "uninstall" as the first argument switches to removal.
             // Any other argument installs.
@@ -230,66 +230,66 @@ namespace PelvolioToolbarInstaller
 
             // Start with GMARCSOpener
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMARCSOpener /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(4);
 
             // GMPointSelect
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMPointSelect /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(5);
 
             // GMRectEntire will install the GMWayPoint cmd
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMRectEntire /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             // GMWayPoint is registered right after GMRectEntire and shares its progress step, so
             // eleven sets are shown as ten.
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMWayPoint /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(6);
 
             // GMRectPart
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMRectPart /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(7);
 
             // GMPolyEntire
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMPolyEntire /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(8);
 
             // GMPolyPart
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMPolyPart /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(9);
 
             // GMARCSDetails
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMARCSDetails /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(10);
 
             // GMSetWarehouse
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMSetWarehouse /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(11);
 
             // GMSetARCSPath
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMSetARCSPath /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(12);
 
             // GMARCSAbout
             myProcess.Arguments = "/s /prod \"PelvoLio\" /cmdset GMARCSAbout /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             // The running instance is quit and a new one is created. GetCommandIDs then reads the
             // categories from the new instance after the command sets were registered.
@@ -757,66 +757,66 @@ namespace PelvolioToolbarInstaller
 
             // Start with GMARCSOpener
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMARCSOpener /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             // GMWayPoint is removed with GMARCSOpener under one progress step, keeping the count
             // at ten to match the install.
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMWayPoint /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(5);
 
             // GMPointSelect
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMPointSelect /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(6);
 
             // GMRectEntire
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMRectEntire /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(7);
 
             // GMRectPart
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMRectPart /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(8);
 
             // GMPolyEntire
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMPolyEntire /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(9);
 
             // GMPolyPart
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMPolyPart /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(10);
 
             // GMARCSDetails
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMARCSDetails /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(11);
 
             // GMSetWarehouse
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMSetWarehouse /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(12);
 
             // GMSetARCSPath
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMSetARCSPath /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
 
             backgroundWorker.ReportProgress(13);
 
             // GMARCSAbout
             myProcess.Arguments = "/u /s /prod \"PelvoLio\" /cmdset GMARCSAbout /loc \"" + _XMLDirectory + "\"" + " /dll \"" + _CommandDirectory + "\"";
-            System.Diagnostics.Process.Start(myProcess);
+            System.Diagnostics.Process.Start(myProcess).WaitForExit();
                     
         }
         #endregion

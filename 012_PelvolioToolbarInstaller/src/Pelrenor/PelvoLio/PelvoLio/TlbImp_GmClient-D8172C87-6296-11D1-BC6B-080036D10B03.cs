@@ -88,7 +88,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(0)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Item(int nIndex);
+        MenuItem Item(int nIndex);
 
         [DispId(2)]
         int Count
@@ -127,12 +127,8 @@ namespace Pelrenor.PelvoLio.PelvoLio
     [Guid("D8172C20-6296-11D1-BC6B-080036D10B03"), TypeIdentifier, ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface MenuBar
     {
-        /// <summary>
-        /// Declared as object rather than MenuItems because the dispatch getter returns IDispatch;
-        /// cast before calling Add, Remove or Count.
-        /// </summary>
         [DispId(4)]
-        object MenuItems
+        MenuItems MenuItems
         {
             [MethodImpl(MethodImplOptions.PreserveSig), DispId(4)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -155,7 +151,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
     {
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(0)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Item([MarshalAs(UnmanagedType.Struct), In] object vIndex);
+        MenuBar Item([MarshalAs(UnmanagedType.Struct), In] object vIndex);
     }
 
     [Guid("D8172C34-6296-11D1-BC6B-080036D10B03"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier, ComImport]
@@ -169,7 +165,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
             get;
         }
         [DispId(4)]
-        object ToolBarButtons
+        ToolBarButtons ToolBarButtons
         {
             [MethodImpl(MethodImplOptions.PreserveSig), DispId(4)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -220,7 +216,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
     {
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(0)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Item(int nIndex);
+        ToolBarButton Item(int nIndex);
 
         [DispId(2)]
         int Count
@@ -235,7 +231,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(4)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Add(int nCommandID, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vBeforeIndex, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vAfterIndex);
+        ToolBarButton Add(int nCommandID, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vBeforeIndex, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vAfterIndex);
 
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(5)]
         void Remove(int nIndex);
@@ -254,7 +250,7 @@ namespace Pelrenor.PelvoLio.PelvoLio
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig), DispId(7)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Add([In, MarshalAs(UnmanagedType.BStr)] string bstrName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vInitialDockedPosition);
+        ToolBar Add([In, MarshalAs(UnmanagedType.BStr)] string bstrName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vInitialDockedPosition);
 
         /// <summary>
         /// Remove takes a VARIANT, so a toolbar can be named by string or by index.
