@@ -16,6 +16,8 @@ namespace ArcsForGis.BusinessLayer.Chart
         WrongArcsCd,
         FailedToFindUpdateCd,
         NoHardwareKey,
+        UserCancel, StopInstallProcess, DeleteFailedContinueToInstall, AddFailedCreationContinueToInstall, AdmFileCouldNotBeCopied, PaperIssue,
+        Unknown = None, Success = AllChartsInstalledSuccessfully, IncorrectPath = InvalidSourcePath, CdIssue = WrongArcsCd,
     }
 
     /// <summary>
