@@ -69,8 +69,16 @@ namespace ArcsForGis.Tests.TestData
         /// </summary>
         public static void WriteCd(string folder, string cdNumber, DateTime date, params TestChart[] charts)
         {
+            WriteCd(folder, cdNumber, date, "HCRF_A", charts);
+        }
+
+        /// <summary>
+        /// Writes a CD of the given format (HCRF_A chart CD, HCRF_B Update CD) as WriteCd does.
+        /// </summary>
+        public static void WriteCd(string folder, string cdNumber, DateTime date, string format, params TestChart[] charts)
+        {
             string info = folder + ArcsForGisResource.InfoFileDirectory;
-            Write(folder + ArcsForGisResource.CdvFile, "GB" + F(cdNumber, 10) + date.ToString("yyyyMMdd") + F("HCRF_A", 10) + F("1", 5) + "Test copyright" + Eor);
+            Write(folder + ArcsForGisResource.CdvFile, "GB" + F(cdNumber, 10) + date.ToString("yyyyMMdd") + F(format, 10) + F("1", 5) + "Test copyright" + Eor);
             StringBuilder ptr = new StringBuilder();
             StringBuilder cat = new StringBuilder();
             foreach (TestChart chart in charts)
