@@ -14,6 +14,16 @@ namespace ArcsForGis.BusinessLayer.Chart
         InstallingNewerChartCatalogOverOlderFullCatalog,
         InstallingOlderChartCatalogOverNewerFullCatalog,
         InstallingChartCatalogOverFullCatalogWithSameDate,
-        InstallingOlderFullCatalogOverNewerChartCatalog
+        InstallingOlderFullCatalogOverNewerChartCatalog,
+
+        // The same values under the names the Maintenance screens ask about.
+        EverythingIsUpToDate = Ok, IsSameCatalog = Ok, IsCurrent = Ok,
+        MapIdSame_DateOlder = InstallingOlderChartCatalog,
+        MapIdDifferent = InstallingDifferentChartCatalog,
+        MapIdSame_DateNewer = InstallingOlderFullCatalog,
+        MapIdLess_DateNewer = InstallingNewerChartCatalogOverOlderFullCatalog,
+        MapIdLess_DateOlder = InstallingOlderChartCatalogOverNewerFullCatalog,
+        MapIdLess_DateSame = InstallingChartCatalogOverFullCatalogWithSameDate,
+        MapIdMore_DateOlder = InstallingOlderFullCatalogOverNewerChartCatalog
     }
 }

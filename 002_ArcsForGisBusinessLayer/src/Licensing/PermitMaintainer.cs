@@ -523,7 +523,7 @@ namespace ArcsForGis.BusinessLayer.Licensing
         }
 
         //------------------------------------------------------------------------
-        bool WritePermitFile()
+        public bool WritePermitFile()
         //------------------------------------------------------------------------
         {
             Boolean bResult = true;

@@ -44,9 +44,9 @@ namespace ArcsForGis.MaintenanceUI.Pages
         {
             get
             {
-                // Only the length is checked: the key must be exactly 42 characters, and an empty
-                // key is invalid.
-                return PermitKey.Length == 42;
+                // Only the length is checked: 42 characters for a navigator permit, 35 for a skipper
+                // permit, and an empty key is invalid.
+                return PermitKey.Length == (PermitMaintainer.FetchSingleton().UsesSkipperPermits() ? 35 : 42);
             }
         }
         private string _backupPermitPath = string.Empty;
@@ -240,7 +240,7 @@ namespace ArcsForGis.MaintenanceUI.Pages
             {
                 var installPermit = permitMaintainer.InstallPermit(this.txtPermitKey.Text, 
                     (Boolean)Application.Current.Properties["UseHardwareKey"], (Boolean)Application.Current.Properties["nEWHardwarekeyFound"],
-                    (Boolean)Application.Current.Properties["oLDHardwareKeyFound"]);
+                    (Boolean)Application.Current.Properties["oLDHardwareKeyFound"]) && permitMaintainer.WritePermitFile();
                 var errorCount = messageListener.MessageList.Where(x => x.MessageType == Common.Enumerations.MessageType.Error).Count();
                 // A false return counts as failure even when no error message was raised, and so
                 // does any error message after a true return.
@@ -402,7 +402,7 @@ namespace ArcsForGis.MaintenanceUI.Pages
                     // The whole report is built in memory and written to the file in a single
                     // Write.
                     StringBuilder sb = new StringBuilder();
-                    StreamWriter writer = new StreamWriter(saveFileDialog.FileName);
+                    StreamWriter writer = new StreamWriter(saveFileDialog.FileName, false, Encoding.GetEncoding("ISO-8859-2"));
                     sb.AppendLine(@"<?xml version=""1.0"" encoding=""ISO-8859-2""?>");
                     sb.AppendLine(@"<ARCS_for_GIS_Report>");
 
@@ -425,14 +425,16 @@ namespace ArcsForGis.MaintenanceUI.Pages
                             // the AdmPath written to the report is blanked.
                             if (chart.Chart == "332-0") admPath = "";
                             string s = "";
-                            s += "\t\t<Chart Number=\" " + chart.Chart + " \" Name=\" " + admFile.BaseChartTitle + 
-                                 " \" PanelName=\" " + admFile.Title + " \" LatestNM=\" " + admFile.LatestNM + 
+                            s += "\t\t<Chart Number=\" " + chart.Chart + " \" Name=\" " + System.Security.SecurityElement.Escape(admFile.BaseChartTitle) + 
+                                 " \" PanelName=\" " + System.Security.SecurityElement.Escape(admFile.Title) + " \" LatestNM=\" " + admFile.LatestNM + 
                                  " \" IssueDate=\" " + admFile.IssueDate + " \" Scale=\" " + admFile.Scale + 
                                  " \" DepthUnits=\" " + admFile.DepthUnits + " \" HeightUnits=\" " + admFile.HeightUnits + 
                                  " \" CountryOfOrigin=\" " + admFile.CofO + " \" Projection=\" " + admFile.ProjectionName + 
                                  " \" OriginalDatum=\" " + admFile.DatumString + " \" AdmPath=\" " + admPath + " \" >";
                             sb.AppendLine(s);
                         }
+                        else
+                            sb.AppendLine("\t\t<Chart Number=\" " + chart.Chart + " \" >");
                         if (chart.Bounds.Count > 0)
                         {
                             sb.AppendLine("\t\t\t<Bounds>");

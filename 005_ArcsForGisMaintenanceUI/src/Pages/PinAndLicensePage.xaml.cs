@@ -215,6 +215,7 @@ namespace ArcsForGis.MaintenanceUI.Pages
                         aForm1.Show();
                         aForm1.Close();
                         aForm1.Dispose();
+                        this.NavigationService.Navigate(new HardwareDetectionPage());
                     }
                 }
                 else

@@ -167,6 +167,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                                 (bool)System.Windows.Application.Current.Properties["oLDHardwareKeyFound"]);
                         }),
                         "Building GIS Files");
+                    CxData.FetchSingleton().SaveCacheLists();
                     // Only Error messages count; warnings and information from the build raise no
                     // dialog.
                     int noOfErrors = pseduoLogFile.MessageList.Where(x => x.MessageType == MessageType.Error).Count();

@@ -158,12 +158,12 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                         WorkingDialog.RunBackgroundAction(() => { this.UpdateData.Initialise(); },
                             "Searching for Chart Updates");
                     }
-                    else if (messageListeningWindow.MessageList.Count(x => x.MessageType != MessageType.Info) > 0)
+                    else if (messageListeningWindow.MessageList.Count(x => x.MessageType != MessageType.Information) > 0)
                     {
                         // Cannot continue waiting for user response as can't continue in current state.
                         StringBuilder sb = new StringBuilder();
                         sb.AppendLine("Unable to install update data due to the following errors:");
-                        foreach (var message in messageListeningWindow.MessageList.Where(x => x.MessageType != MessageType.Info))
+                        foreach (var message in messageListeningWindow.MessageList.Where(x => x.MessageType != MessageType.Information))
                         {
                             sb.Append("- ");
                             sb.Append(message.Message);

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using ArcsForGis.Common.Collections;
 using ArcsForGis.Common.Interfaces;
 
 namespace ArcsForGis.MaintenanceUI.UserControls
