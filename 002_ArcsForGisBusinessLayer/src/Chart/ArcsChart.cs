@@ -27,8 +27,8 @@ namespace ArcsForGis.BusinessLayer.Chart
         /// </summary>
         /// <param name="basePath">Chart folder and chart number; each file adds its extension.</param>
         /// <param name="subPanelNo">-1 for a panel without sub-panels.</param>
-        /// <param name="progress">Not used.</param>
-        public bool Create(string basePath, int panelNo, int subPanelNo, bool checkCrcs, object progress, bool bIgnorePIN,
+        /// <param name="context">Not used; both callers pass null.</param>
+        public bool Create(string basePath, int panelNo, int subPanelNo, bool checkCrcs, object context, bool bIgnorePIN,
             bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
         {
             PacketInfo packet = PacketInfo.Fetch();
