@@ -207,6 +207,7 @@ namespace ArcsForGis.LiteViewer.Pages
                     //Open details dialog
 
                     ChartDetailsDialog oDlg = new ChartDetailsDialog();
+                    oDlg.chartDetailsUserControl1.oEntryToDisplay = oTab.oChart;
                     oDlg.ShowDialog();
                 }
             }

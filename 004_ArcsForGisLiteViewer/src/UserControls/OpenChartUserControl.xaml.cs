@@ -116,6 +116,7 @@ namespace ArcsForGis.LiteViewer.UserControls
                 bChartScaleDefaultSortOrder = false;
                 gridInstalled.ItemsSource = null;
                 gridInstalled.ItemsSource = ChartData.FullInstalledList;
+                iChartCount = ChartData.FullInstalledList.Count;
             }
             bDoSelectionChange = true;
             // Entries from the previous list are dropped; this runs after the flag is back on.

@@ -22,7 +22,7 @@ namespace ArcsForGis.Tests.TestData
         public bool Wgs84 = true;
         /// <summary>Shifts to WGS84 in minutes of arc, as the panel record holds them.</summary>
         public double NsShift, EwShift;
-        public string ProjParam4 = "0";
+        public string ProjParam1 = "0", ProjParam2 = "1", ProjParam4 = "0";
         public int Scale = 25000;
     }
 
@@ -156,7 +156,7 @@ namespace ArcsForGis.Tests.TestData
         private static string PanelRecord(TestPanel p)
         {
             string general = "11" + F(p.Title, 100) + F(p.Projection, 2) + F("WGS84", 30) + F("6378137.0", 13) + F("0.081819191", 12)
-                + F(p.Scale, 8) + F("0", 12) + F("1", 12) + F("0", 12) + F(p.ProjParam4, 12) + "WGS" + " " + "3" + "32" + "8" + "72"
+                + F(p.Scale, 8) + F(p.ProjParam1, 12) + F(p.ProjParam2, 12) + F("0", 12) + F(p.ProjParam4, 12) + "WGS" + " " + "3" + "32" + "8" + "72"
                 + F(p.NsShift, 7) + F(p.EwShift, 7) + F(0, 6) + F(0, 6) + Eor;
             string extent = F(p.Left, 5) + F(p.Top, 5) + F(p.Right, 5) + F(p.Bottom, 5)
                 + F(p.Left / 128, 3) + F(p.Top / 128, 3) + F((p.Right - 1) / 128, 3) + F((p.Bottom - 1) / 128, 3)
