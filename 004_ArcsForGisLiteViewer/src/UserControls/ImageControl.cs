@@ -44,7 +44,8 @@ namespace ArcsForGis.LiteViewer.UserControls
                     // the base chart number.
                     string strFilePath = CatalogHelper.GetDirectoryName(_regHelper.GetArcsPath(), admFile.BaseChartNumber);
                     chart = ArcsChart.Fetch();
-                    chart.Create(strFilePath + admFile.BaseChartNumber, admFile.PanelNo, admFile.SubPanelNo, true, null, false, true, validCredentials, validCredentialsSentinel);
+                    if (!chart.Create(strFilePath + admFile.BaseChartNumber, admFile.PanelNo, admFile.SubPanelNo, true, null, false, true, validCredentials, validCredentialsSentinel))
+                        throw new InvalidOperationException("Chart " + Chart.Chart + " cannot be displayed.");
                     oChartImage = new ChartImage(chart);
                     map = oChartImage.CreateMap();
                     mapImage.Source = map;
@@ -71,6 +72,7 @@ namespace ArcsForGis.LiteViewer.UserControls
         /// </summary>
         public void OneToOne()
         {
+            if (oChartImage == null) return;
             map = oChartImage.CreateMap();
             mapImage.Source = map;
             
@@ -84,6 +86,7 @@ namespace ArcsForGis.LiteViewer.UserControls
         /// </summary>
         public void FitToWindow()
         {
+            if (oChartImage == null) return;
             double ImageZoomByWidth = ImageScroller.ViewportWidth / map.Width;
             double ImageZoomByHeight = ImageScroller.ViewportHeight / map.Height;
 
