@@ -2,6 +2,8 @@ using ArcsCS;
 using ArcsForGis.BusinessLayer.Chart;
 using ArcsForGis.Tests.TestData;
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,6 +125,40 @@ namespace ArcsForGis.Tests.ArcsCS
             Assert.False(opened);
             Assert.True(shown);
             Assert.False(chart.IsOpen);
+        }
+
+        /// <summary>
+        /// The example host, run on the chart's first panel as the README says, writes the panel's tiles in their
+        /// palette colours to a PNG, which stays beside the tests as chart.png.
+        /// </summary>
+        [Fact]
+        public void TheExampleHostWritesThePanelsTilesToAPng()
+        {
+            TestChart testChart = TwoPanelChart();
+            string dir = Install(testChart);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            string png = Path.Combine(folder, "chart.png");
+            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("ChartSourceHost.exe \"{0}1234-0.adm\" \"{1}\" \"{2}\"",
+                dir, global::ArcsForGis.BusinessLayer.RegistryHelper.FetchSingleton().GetArcsPath(), png))
+            { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
+
+            using (Process host = Process.Start(start))
+            {
+                host.StandardOutput.ReadToEnd();
+                host.WaitForExit();
+                Assert.Equal(0, host.ExitCode);
+            }
+            using (Bitmap bitmap = new Bitmap(png))
+            {
+                Assert.Equal(new[] { 256, 256 }, new[] { bitmap.Width, bitmap.Height });
+                for (int y = 8; y < 256; y += 16)
+                {
+                    for (int x = 8; x < 256; x += 16)
+                    {
+                        Assert.Equal(testChart.Palette[Pixel(x, y)].ToArgb(), bitmap.GetPixel(x, y).ToArgb());
+                    }
+                }
+            }
         }
 
         private static void FlipLastByte(string path)
