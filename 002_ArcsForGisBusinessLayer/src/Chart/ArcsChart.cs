@@ -58,7 +58,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                 && reader.ReadChrFileData(basePath + ".CHR", dataInfo, panelNo, subPanelNo, checkCrcs);
         }
 
-        private static bool CheckPermit(PacketInfo packet, bool bIgnorePIN, bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
+        internal static bool CheckPermit(PacketInfo packet, bool bIgnorePIN, bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
         {
             PermitInfo permitInfo = PermitMaintainer.FetchSingleton().GetPermitForChart(packet.HdrInfo.RecordInfo.ChartNo);
             return permitInfo != null && permitInfo.CheckPermit(packet, bIgnorePIN, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound);

@@ -5,8 +5,10 @@ using ArcsForGis.Common;
 using ArcsForGis.Common.Messaging;
 using ArcsForGis.Common.Resources;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows;
 
 namespace ArcsForGis.BusinessLayer.Chart
 {
@@ -102,6 +104,40 @@ namespace ArcsForGis.BusinessLayer.Chart
                 _cxData.BuildListOfRasterChartsInTheSeries();
             }
         }
+
+        #region Shared by the installers
+
+        /// <summary>
+        /// The hardware key check of BuildGisFiles.Build: a key flag and the application's property for that key.
+        /// </summary>
+        protected static bool IsKeyFound(bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
+        {
+            if (bUseHardwareKey & nEWHardwarekeyFound)
+            {
+                return (bool)Application.Current.Properties["nEWHardwarekeyFound"];
+            }
+            return (bUseHardwareKey & oLDHardwareKeyFound) && (bool)Application.Current.Properties["oLDHardwareKeyFound"];
+        }
+
+        protected static IEnumerable<ChartDetail> Selected(ChartDetailList list, bool isAllSelected)
+        {
+            return list.ListofChartDetails.Where(x => x.IsSelected || isAllSelected);
+        }
+
+        protected static ChartDetailList ListOf(IEnumerable<ChartDetail> charts)
+        {
+            List<ChartDetail> list = charts.ToList();
+            ChartDetailList chartList = ChartDetailList.Fetch(list);
+            chartList.ListofChartDetails = list;
+            return chartList;
+        }
+
+        protected static ChartDetail Detail(PacketInfo installed)
+        {
+            return new ChartDetail { ChartNo = installed.HdrInfo.RecordInfo.ChartNo, Title = installed.HdrInfo.GeneralInfo.MainTitle, Scale = "1:" + installed.HdrInfo.GeneralInfo.Scale };
+        }
+
+        #endregion
 
         /// <summary>
         /// Property changed event to allow the view to update.

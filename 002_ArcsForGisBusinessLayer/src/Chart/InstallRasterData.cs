@@ -6,7 +6,6 @@ using ArcsForGis.BusinessLayer.Chart.ArcTypes;
 using ArcsForGis.Common;
 using ArcsForGis.Common.Messaging;
 using ArcsForGis.Common.Resources;
-using System.Windows;
 
 namespace ArcsForGis.BusinessLayer.Chart
 {
@@ -170,36 +169,6 @@ namespace ArcsForGis.BusinessLayer.Chart
         #endregion
 
         #region Shared with InstallUpdateData
-
-        /// <summary>
-        /// The hardware key check of BuildGisFiles.Build: a key flag and the application's property for that key.
-        /// </summary>
-        internal static bool IsKeyFound(bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
-        {
-            if (bUseHardwareKey & nEWHardwarekeyFound)
-            {
-                return (bool)Application.Current.Properties["nEWHardwarekeyFound"];
-            }
-            return (bUseHardwareKey & oLDHardwareKeyFound) && (bool)Application.Current.Properties["oLDHardwareKeyFound"];
-        }
-
-        internal static IEnumerable<ChartDetail> Selected(ChartDetailList list, bool isAllSelected)
-        {
-            return list.ListofChartDetails.Where(x => x.IsSelected || isAllSelected);
-        }
-
-        internal static ChartDetailList ListOf(IEnumerable<ChartDetail> charts)
-        {
-            List<ChartDetail> list = charts.ToList();
-            ChartDetailList chartList = ChartDetailList.Fetch(list);
-            chartList.ListofChartDetails = list;
-            return chartList;
-        }
-
-        internal static ChartDetail Detail(PacketInfo installed)
-        {
-            return new ChartDetail { ChartNo = installed.HdrInfo.RecordInfo.ChartNo, Title = installed.HdrInfo.GeneralInfo.MainTitle, Scale = "1:" + installed.HdrInfo.GeneralInfo.Scale };
-        }
 
         /// <summary>
         /// The CD at the source path; null, with an error recorded, when there is none.

@@ -31,18 +31,18 @@ namespace ArcsForGis.BusinessLayer.Chart
         {
             base.Initialise();
 
-            InstalledList = InstallRasterData.ListOf(_cxData.ChartsInstalled.Select(InstallRasterData.Detail));
-            NonInstalledList = InstallRasterData.ListOf(_cxData.ChartsInstalled.Where(x => !_cxData.IsChartUpToDate(x)).Select(InstallRasterData.Detail));
+            InstalledList = ListOf(_cxData.ChartsInstalled.Select(Detail));
+            NonInstalledList = ListOf(_cxData.ChartsInstalled.Where(x => !_cxData.IsChartUpToDate(x)).Select(Detail));
         }
 
         public int GetNumberOfUpdatesToInstall(bool isAllSelected)
         {
-            return InstallRasterData.Selected(NonInstalledList, isAllSelected).Count();
+            return Selected(NonInstalledList, isAllSelected).Count();
         }
 
         public void InstallUpdates(bool isAllSelected, bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
         {
-            if (InstallRasterData.IsKeyFound(bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
+            if (IsKeyFound(bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
             {
                 InstallSelectedUpdates(isAllSelected, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound);
             }
@@ -54,7 +54,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             CdvInfo cdv = InstallRasterData.ReadCd(sourcePath);
             if (cdv != null)
             {
-                foreach (ChartDetail chart in InstallRasterData.Selected(NonInstalledList, isAllSelected).ToList())
+                foreach (ChartDetail chart in Selected(NonInstalledList, isAllSelected).ToList())
                 {
                     StatusLogger.FetchSingleton().AddMessage(String.Format("Installing Update For Chart {0}.", chart.ChartNo));
                     InstallRasterData.InstallChart(sourcePath, chart.ChartNo, cdv, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound);

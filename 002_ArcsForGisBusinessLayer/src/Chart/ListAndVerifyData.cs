@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using ArcsForGis.BusinessLayer.Chart.ArcTypes;
-using ArcsForGis.BusinessLayer.Licensing;
 using ArcsForGis.Common.Messaging;
-using System.Windows;
 
 namespace ArcsForGis.BusinessLayer.Chart
 {
@@ -42,14 +40,7 @@ namespace ArcsForGis.BusinessLayer.Chart
         {
             base.Initialise();
 
-            var list = _cxData.ChartsInstalled.Select(l => new ChartDetail
-            {
-                ChartNo = l.HdrInfo.RecordInfo.ChartNo,
-                Title = l.HdrInfo.GeneralInfo.MainTitle,
-                Scale = "1:" + l.HdrInfo.GeneralInfo.Scale
-            }).OrderBy(x => x.ChartNo).ToList();
-            InstalledList = ChartDetailList.Fetch(list);
-            InstalledList.ListofChartDetails = list;
+            InstalledList = ListOf(_cxData.ChartsInstalled.Select(Detail).OrderBy(x => x.ChartNo));
         }
         #endregion
 
@@ -57,7 +48,7 @@ namespace ArcsForGis.BusinessLayer.Chart
 
         public int GetNumberOfChartsToVerify(bool isAllSelected)
         {
-            return InstalledList.ListofChartDetails.Count(x => x.IsSelected || isAllSelected);
+            return Selected(InstalledList, isAllSelected).Count();
         }
 
         /// <summary>
@@ -65,10 +56,7 @@ namespace ArcsForGis.BusinessLayer.Chart
         /// </summary>
         public void Verify(bool isAllSelected, bool bUseHardwareKey, bool nEWHardwarekeyFound, bool oLDHardwareKeyFound)
         {
-            bool keyFound = (bUseHardwareKey & nEWHardwarekeyFound)
-                ? (bool)Application.Current.Properties["nEWHardwarekeyFound"]
-                : (bUseHardwareKey & oLDHardwareKeyFound) && (bool)Application.Current.Properties["oLDHardwareKeyFound"];
-            if (keyFound)
+            if (IsKeyFound(bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
             {
                 VerifyCharts(isAllSelected, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound);
             }
@@ -85,7 +73,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                 return;
             }
 
-            foreach (ChartDetail chart in InstalledList.ListofChartDetails.Where(x => x.IsSelected || isAllSelected))
+            foreach (ChartDetail chart in Selected(InstalledList, isAllSelected))
             {
                 StatusLogger.FetchSingleton().AddMessage(String.Format("Verifying Chart {0}.", chart.ChartNo));
                 if (!VerifyChart(chart.ChartNo, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
@@ -110,13 +98,9 @@ namespace ArcsForGis.BusinessLayer.Chart
             }
 
             // An encrypted chart's palette and tiles are read with the chart key its permit gives.
-            if (packet.HdrInfo.IsChartEncrypted())
+            if (packet.HdrInfo.IsChartEncrypted() && !ArcsChart.CheckPermit(packet, true, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
             {
-                PermitInfo permit = _permitMaintainer.GetPermitForChart(chartNo);
-                if (permit == null || !permit.CheckPermit(packet, true, bUseHardwareKey, nEWHardwarekeyFound, oLDHardwareKeyFound))
-                {
-                    return false;
-                }
+                return false;
             }
 
             for (short planIdx = 0; planIdx <= packet.HdrInfo.RecordInfo.NumPlans; planIdx++)
