@@ -140,7 +140,7 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
       {
         Width = _tempWidth;
         Height = _tempHeight;
-        RasterMem = (byte[])_temp.Clone();
+        RasterMem = _temp;
       }
     }
 
