@@ -71,7 +71,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                         {
                             if (Char.IsLetter(Det1.ChartNo[i]))
                             {
-                                n1 = Det1.ChartNo.Substring(0, i-1);
+                                n1 = Det1.ChartNo.Substring(0, i);
                                 break;
                             }
                         }
@@ -81,7 +81,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                         {
                             if (Char.IsLetter(Det2.ChartNo[i]))
                             {
-                                n2 = Det2.ChartNo.Substring(0, i-1);
+                                n2 = Det2.ChartNo.Substring(0, i);
                                 break;
                             }
                         }
