@@ -38,6 +38,17 @@ namespace ArcsForGis.Tests.BusinessLayer.Chart
             Assert.Equal(new[] { 50.5, -1.25, -33.75, 151.5 }, read[1].Bounds.SelectMany(x => new[] { x.Lat, x.Lon }));
         }
 
+        /// <summary>The Maintenance screens' chart grids sort on the whole number before a chart number's letter.</summary>
+        [Fact]
+        public void ChartNumbersSortOnTheNumberBeforeTheirLetter()
+        {
+            List<ChartDetail> charts = new[] { "1234A", "200", "5", "1A" }.Select(x => new ChartDetail { ChartNo = x }).ToList();
+
+            charts.Sort(new ChartDetail.CompareChartNumbers());
+
+            Assert.Equal(new[] { "1A", "5", "200", "1234A" }, charts.Select(x => x.ChartNo));
+        }
+
         [Fact]
         public void TheRasterChartSetGivesTheSharedCxData()
         {
