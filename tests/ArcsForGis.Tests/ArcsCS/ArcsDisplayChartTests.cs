@@ -119,8 +119,15 @@ namespace ArcsForGis.Tests.ArcsCS
                 if (box != null) { shown = true; box.Close(); }
             };
             timer.Start();
-            bool opened = chart.Open(0);
-            timer.Stop();
+            bool opened;
+            try
+            {
+                opened = chart.Open(0);
+            }
+            finally
+            {
+                timer.Stop();
+            }
 
             Assert.False(opened);
             Assert.True(shown);

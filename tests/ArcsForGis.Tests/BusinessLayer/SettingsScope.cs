@@ -9,7 +9,8 @@ namespace ArcsForGis.Tests.BusinessLayer
     /// <summary>
     /// Mono keeps the current user's registry in files under $HOME, shared with every other program run by that
     /// user. A test that reads or changes the product's settings does so inside a scope: it starts with no settings
-    /// and on Dispose the product's key is put back as it was.
+    /// (unless startEmpty is false) and on Dispose the product's key is put back as it was. FreshStateAttribute puts
+    /// every test inside one.
     /// </summary>
     internal sealed class SettingsScope : IDisposable
     {
@@ -18,7 +19,7 @@ namespace ArcsForGis.Tests.BusinessLayer
         private readonly Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>> _saved =
             new Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>>();
 
-        public SettingsScope()
+        public SettingsScope(bool startEmpty = true)
         {
             using (RegistryKey product = Registry.CurrentUser.OpenSubKey(ProductKey))
             {
@@ -30,7 +31,10 @@ namespace ArcsForGis.Tests.BusinessLayer
                     }
                 }
             }
-            Registry.CurrentUser.DeleteSubKeyTree(ProductKey, false);
+            if (startEmpty)
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(ProductKey, false);
+            }
         }
 
         public void Dispose()

@@ -20,9 +20,14 @@ namespace ArcsForGis.Tests.Loader
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) => { if (queue.Count > 0) dialog.BeginInvoke(queue.Dequeue()); else timer.Stop(); };
             timer.Start();
-            DialogResult result = dialog.ShowDialog();
-            timer.Stop();
-            return result;
+            try
+            {
+                return dialog.ShowDialog();
+            }
+            finally
+            {
+                timer.Stop();
+            }
         }
 
         [Fact]

@@ -44,7 +44,8 @@ namespace ArcsForGis.Tests.TestData
         public Func<int, int, byte[]> Tile;
         /// <summary>Plan 0 first; by default one panel covering the whole chart.</summary>
         public List<TestPanel> Panels = new List<TestPanel>();
-        /// <summary>The header's nine protection flags; any other than '0' makes the chart encrypted.</summary>
+        /// <summary>The header's nine protection flags; any other than '0' makes the chart encrypted. The protection
+        /// control code that follows them starts with the packet version, 012, which a permit sequence of 0C matches.</summary>
         public string ProtectionFlags = "000000000";
 
         public TestChart()
@@ -61,7 +62,7 @@ namespace ArcsForGis.Tests.TestData
             string folder = Path.Combine(Path.GetTempPath(), "arcs-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);
             RegistryHelper.FetchSingleton().SetArcsPath(folder);
-            typeof(CxData).GetField("_cxData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FreshStateAttribute.Drop(typeof(CxData), "_cxData");
             return folder;
         }
 
@@ -112,7 +113,7 @@ namespace ArcsForGis.Tests.TestData
             List<TestPanel> plans = Plans;
             Write(basePath + ".hdr", RecordInfo(plans.Count - 1, 1) + LatestNM + F(Title, 100) + F("1", 5) + "GBGB" + F(1, 3) + F(1, 4)
                 + F(TilesX, 3) + F(TilesY, 3) + F(0, 2) + F(0, 2) + F(0, 5) + F(0, 5) + F(Scale, 5) + Eor
-                + "Test explanatory text" + Eor + ProtectionFlags + F("TESTPCC", 8) + Eor);
+                + "Test explanatory text" + Eor + ProtectionFlags + F("01200001", 8) + Eor);
             for (int i = 0; i < plans.Count; i++)
             {
                 Write(string.Format("{0}.P{1:00}", basePath, i), RecordInfo(plans.Count - 1, 2) + PanelRecord(plans[i]));
