@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using ArcsForGis.Common;
 
 using System.Windows.Forms;
@@ -62,9 +63,9 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
                 else
                     Format = FormatType.Unknown;
                 string fVers = b.ConvertToAsciiString(30, 5).Trim();
-                // Parsed with the current culture's number format.
+                // Parsed with the invariant culture's number format.
                 if (fVers.Length > 0)
-                    FormatVersion = Convert.ToDouble(fVers);
+                    FormatVersion = Convert.ToDouble(fVers, CultureInfo.InvariantCulture);
 
                 long l = fileSize - 38L;
                 if (l > int.MaxValue)
@@ -73,7 +74,7 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
                 CopyrightStatement = b.ConvertToAsciiString(35, i).Trim();
 
                 bool eor = false;
-                if (i > 0)
+                if (i >= 0)
                 {
                     int index = 35 + i;
                     // HINT: Copyright statement can be empty
@@ -84,7 +85,6 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
                     PublicationDate == DateTime.MinValue ||
                     Format == FormatType.Unknown ||
                     fVers.Length == 0 ||
-                    CopyrightStatement.Length == 0 ||
                     !eor;
 
                 IsRead = !notIsRead;
