@@ -62,11 +62,7 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes {
 		/// </summary>
 		private bool Read(byte[] buffer, int offset, int numBytesToRead) {
 			string response = "";
-			if (offset == 5733) {
-				response = "-18000000";
-			} else {
-				response = buffer.ConvertToAsciiString(offset, numBytesToRead);
-			}
+			response = buffer.ConvertToAsciiString(offset, numBytesToRead);
 			return Setup(response);
 		}
 
