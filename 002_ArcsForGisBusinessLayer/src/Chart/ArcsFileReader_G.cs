@@ -7,6 +7,7 @@ using ArcsForGis.BusinessLayer.Licensing;
 using ArcsForGis.Common;
 using ArcsForGis.Common.Messaging;
 using System.Diagnostics;
+using System.Globalization;
 using ArcsForGis.Common.Cipher;
 
 namespace ArcsForGis.BusinessLayer.Chart
@@ -509,7 +510,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                                 {
                                     dataInfo.Raster = ChrInfo.FetchAndCreate((short)(layout.Panel.RightPixel - layout.Panel.LeftPixel),
                                         (short)(layout.Panel.BottomPixel - layout.Panel.TopPixel), 8, pal.p_rgb, (short)pal.NumEntries,
-                                        (short)Math.Abs(Convert.ToInt32(double.Parse(layout.Panel.PanelGeneralInfo.ProjectionParameter4))), rasterCrc);
+                                        (short)Math.Abs(Convert.ToInt32(double.Parse(layout.Panel.PanelGeneralInfo.ProjectionParameter4, CultureInfo.InvariantCulture))), rasterCrc);
                                 }
                                 else
                                 {
