@@ -102,6 +102,7 @@ namespace ArcsForGis.BusinessLayer.Chart
         private bool BuildAllSubChartFiles()
         {
             bool bBuilt = false;
+            bool bAnyRead = false;
             LayoutInfo layoutRectInfo = null;
             string panFile = string.Empty;
 
@@ -112,7 +113,11 @@ namespace ArcsForGis.BusinessLayer.Chart
 
                 if (_arcsFileReader.ReadPanFileData(panFile, _currentPacket, planIdx, false))
                 {
-                    bBuilt = true;
+                    if (!bAnyRead)
+                    {
+                        bBuilt = true;
+                        bAnyRead = true;
+                    }
                     // Only the first layout with this number decides how the plan is handled. A
                     // SubPanelNumber of -1 means the plan is a single panel.
                     layoutRectInfo = _currentPacket.LayoutInfoList.FirstOrDefault(x => x.LayoutNo == planIdx);
@@ -320,7 +325,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             {
                 // Each vertex becomes "lat lon," with six decimals, and a trailing comma follows
                 // the last vertex too.
-                sb.Append(string.Format("{0} {1},", pt.Pos.Latitude.Position.ToString("0.000000"), pt.Pos.Longitude.Position.ToString("0.000000")));
+                sb.Append(string.Format("{0} {1},", pt.Pos.Latitude.Position.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture), pt.Pos.Longitude.Position.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture)));
             }
             return sb.ToString();
         }
