@@ -146,12 +146,22 @@ namespace ArcsForGis.BusinessLayer
             coord4.X = oRect.Right; coord4.Y = oRect.Bottom;
 
 
-            // Only the four corners are tested. A polygon lying wholly inside the rectangle
-            // without covering any corner gives false.
+            // The four corners are tested first, then each polygon vertex and edge, so a polygon
+            // lying inside the rectangle or crossing it also gives true.
             bool blnResult = PointInPolygon(coord1, Coords) ||
                              PointInPolygon(coord2, Coords) ||
                              PointInPolygon(coord3, Coords) ||
                              PointInPolygon(coord4, Coords);
+
+            for (int i = 0; i < Coords.Count && !blnResult; i++)
+            {
+                GeometryHelper.Segment polygonEdge = new GeometryHelper.Segment { Start = Coords[i], End = Coords[(i + 1) % Coords.Count] };
+                blnResult = RectangleContainsPoint(oRect, Coords[i]) ||
+                            Intersects(new GeometryHelper.Segment { Start = coord1, End = coord2 }, polygonEdge) ||
+                            Intersects(new GeometryHelper.Segment { Start = coord3, End = coord4 }, polygonEdge) ||
+                            Intersects(new GeometryHelper.Segment { Start = coord1, End = coord3 }, polygonEdge) ||
+                            Intersects(new GeometryHelper.Segment { Start = coord2, End = coord4 }, polygonEdge);
+            }
 
             return blnResult;
 
@@ -369,13 +379,13 @@ namespace ArcsForGis.BusinessLayer
                 //Find out if they line on same plane
                 if (r == 0)
                 {
-                    // The overlap test for collinear segments compares X only and expects Start.X
-                    // <= End.X on both segments.
-                    if (AB.Start.X >= CD.Start.X && AB.Start.X <= CD.End.X)
+                    // The overlap test for collinear segments compares both X and Y ranges, in
+                    // either direction of each segment.
+                    if (Math.Min(AB.Start.X, AB.End.X) > Math.Max(CD.Start.X, CD.End.X) || Math.Min(CD.Start.X, CD.End.X) > Math.Max(AB.Start.X, AB.End.X))
                     {
-                        return true;
+                        return false;
                     }
-                    else if (CD.Start.X >= AB.Start.X && CD.Start.X <= AB.End.X)
+                    else if (Math.Min(AB.Start.Y, AB.End.Y) <= Math.Max(CD.Start.Y, CD.End.Y) && Math.Min(CD.Start.Y, CD.End.Y) <= Math.Max(AB.Start.Y, AB.End.Y))
                     {
                         return true;
                     }
