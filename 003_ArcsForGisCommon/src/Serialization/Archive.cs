@@ -48,7 +48,7 @@ namespace ArcsForGis.Common.Serialization
         public void Write(char ch)
         {
             // A char is stored as a 2-byte Int16, and Read(out char) reads it back as one.
-            writer.Write(Convert.ToInt16(ch));
+            writer.Write(unchecked((Int16)ch));
         }
         
         public void Write(UInt16 n)
@@ -200,7 +200,7 @@ namespace ArcsForGis.Common.Serialization
         {
             Int16 n;
             Read(out n);
-            ch = Convert.ToChar(n);
+            ch = unchecked((char)n);
         }
 
         public void Read(out float d)
