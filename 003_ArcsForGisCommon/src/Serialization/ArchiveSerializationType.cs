@@ -169,9 +169,18 @@ namespace ArcsForGis.Common.Serialization
     {
         public static void WriteCString(BinaryWriter writer, string s)
         {
-            // Uses the same length-prefix tiers as ReadStringLength and never writes the wide
-            // marker. The chars are then written in the writer's encoding, so they match the
-            // reader's one-byte mode only for ASCII text.
+            // Uses the same length-prefix tiers as ReadStringLength. ASCII text is written in the
+            // writer's encoding for the reader's one-byte mode; any other text is preceded by the
+            // wide marker and written as two bytes per char, little-endian.
+            bool wide = false;
+            foreach (char ch in s)
+                if (ch > 127)
+                    wide = true;
+            if (wide)
+            {
+                writer.Write((byte)255);
+                writer.Write((ushort)65534);
+            }
             if(s.Length<255)
             {
                 byte c = (byte)s.Length;
@@ -190,7 +199,10 @@ namespace ArcsForGis.Common.Serialization
                 uint n = (uint)s.Length;
                 writer.Write(n);
             }
-            writer.Write(s.ToCharArray());
+            if (wide)
+                writer.Write(Encoding.Unicode.GetBytes(s));
+            else
+                writer.Write(s.ToCharArray());
         }
     }
 
