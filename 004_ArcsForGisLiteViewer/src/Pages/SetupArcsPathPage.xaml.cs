@@ -36,12 +36,20 @@ namespace ArcsForGis.LiteViewer.Pages
 
         private void btnNext_Click(object sender, RoutedEventArgs e)
         {
-            // The typed text is used as it stands, and an empty or malformed path makes
-            // DirectoryInfo throw. Create also makes any missing parent folders.
-            DirectoryInfo oDirInfo = new DirectoryInfo(txtArcsPath.Text);
-            if (!oDirInfo.Exists)
+            // The typed text is used as it stands; an empty or malformed path is reported and the
+            // page stays. Create also makes any missing parent folders.
+            try
             {
-                oDirInfo.Create();
+                DirectoryInfo oDirInfo = new DirectoryInfo(txtArcsPath.Text);
+                if (!oDirInfo.Exists)
+                {
+                    oDirInfo.Create();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             // The path is saved only once the folder exists.
