@@ -205,6 +205,7 @@ namespace ArcsForGis.LiteViewer.UserControls
                 gridInstalled.ItemsSource = null;
                 gridInstalled.ItemsSource = ChartData.FullInstalledList;
                 
+                bNoDefaultOrder = false;
                 // Arrow follows the flag: true means ascending.
                 var newDirection = bChartNoDefaultSortOrder ? ListSortDirection.Ascending : ListSortDirection.Descending;
                 e.Column.SortDirection = newDirection;
@@ -241,6 +242,7 @@ namespace ArcsForGis.LiteViewer.UserControls
                 gridInstalled.ItemsSource = null;
                 gridInstalled.ItemsSource = ChartData.FullInstalledList;
 
+                bNoDefaultOrder = false;
                 var newDirection2 = bChartScaleDefaultSortOrder ? ListSortDirection.Ascending : ListSortDirection.Descending;
                 e.Column.SortDirection = newDirection2;
             }
@@ -337,7 +339,7 @@ namespace ArcsForGis.LiteViewer.UserControls
             if (e.Key.Equals(Key.Return) || e.Key.Equals(Key.Return))
             {
                 e.Handled = true;                
-                RaiseEvent(new RoutedEventArgs(DoubleClickGridEvent, this));                
+                LaunchChartFromDoubleClick();                
             }
             else if (e.Key.Equals(Key.Down))
             {
