@@ -27,7 +27,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
         /// </summary>
         public static readonly DependencyProperty MessageListProperty =
             DependencyProperty.Register("MessageList", typeof(BindingList<IMessage>),
-                typeof(MessageViewerUserControl), new UIPropertyMetadata(new BindingList<IMessage>()));
+                typeof(MessageViewerUserControl), new UIPropertyMetadata(null));
 
         #endregion //Dependency properties
 
@@ -38,6 +38,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
         /// </summary>
         public MessageViewerUserControl()
         {
+            SetCurrentValue(MessageListProperty, new BindingList<IMessage>());
             InitializeComponent();
         }
 
