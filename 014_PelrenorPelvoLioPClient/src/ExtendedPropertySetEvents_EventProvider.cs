@@ -52,6 +52,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     ExtendedPropertySetEvents_SinkHelper sinkHelper = ((ExtendedPropertySetEvents_SinkHelper)(m_aEventSinkHelpers[i]));
