@@ -74,6 +74,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 // Count is read before RemoveAt, so after a match, count - 1 helpers remain.
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
@@ -137,6 +140,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -190,6 +196,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -242,6 +251,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -295,6 +307,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -348,6 +363,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -400,6 +418,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -452,6 +473,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -504,6 +528,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -556,6 +583,9 @@ namespace Pelrenor.PelvoLio.PClient {
             int i = 0;
             int count = 0;
             try {
+                if ((m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 count = m_aEventSinkHelpers.Count;
                 for (i = 0; (i < count); i = (i + 1)) {
                     _DDocSelectedObjectsEvents_SinkHelper sinkHelper = ((_DDocSelectedObjectsEvents_SinkHelper)(m_aEventSinkHelpers[i]));
