@@ -37,11 +37,20 @@ namespace ArcsForGis.MaintenanceUI.Pages
         private void btnNext_Click(object sender, RoutedEventArgs e)
         {
             // The folder is created before the path goes to the registry, so the stored path
-            // exists once this step finishes.
-            var di = new DirectoryInfo(txtArcsPath.Text);
-            if (!di.Exists)
+            // exists once this step finishes. An empty or malformed path is reported and the page
+            // stays.
+            try
             {
-                di.Create();
+                var di = new DirectoryInfo(txtArcsPath.Text);
+                if (!di.Exists)
+                {
+                    di.Create();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             _regHelper.SetDirectoryProfileValue(ArcsForGisResource.ArcsRegValue, txtArcsPath.Text);
