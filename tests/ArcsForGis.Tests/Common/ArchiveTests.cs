@@ -18,11 +18,13 @@ namespace ArcsForGis.Tests.Common
             store.Write((UInt16)0xFFFF);
             store.Write(52.125);
             store.Write(-7);
+            store.Write("Kåge");
+            store.Write('\u8000');
 
             stream.Position = 0;
             MfcArchive load = new MfcArchive(stream, ArchiveOpType.Load);
-            string s1, s2; UInt16 u; double d; int i;
-            load.Read(out s1); load.Read(out s2); load.Read(out u); load.Read(out d); load.Read(out i);
+            string s1, s2, s3; UInt16 u; double d; int i; char c;
+            load.Read(out s1); load.Read(out s2); load.Read(out u); load.Read(out d); load.Read(out i); load.Read(out s3); load.Read(out c);
 
             Assert.False(load.IsStoring());
             Assert.Equal("1234-2-1", s1);
@@ -30,6 +32,8 @@ namespace ArcsForGis.Tests.Common
             Assert.Equal(0xFFFF, u);
             Assert.Equal(52.125, d);
             Assert.Equal(-7, i);
+            Assert.Equal("Kåge", s3);
+            Assert.Equal('\u8000', c);
             Assert.Equal(-1, load.CanRead());
         }
 
