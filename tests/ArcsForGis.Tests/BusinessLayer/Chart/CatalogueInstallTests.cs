@@ -41,6 +41,17 @@ namespace ArcsForGis.Tests.BusinessLayer.Chart
             Assert.Equal(new TestChart().IssueDate, cxData.ChartsAvailable[0].CatInfo.IssueDate);
         }
 
+        [Fact]
+        public void ACatalogueWithAnEmptyCopyrightStatementIsRead()
+        {
+            string cd = TestChart.NewArcsFolder() + "cd" + Path.DirectorySeparatorChar;
+            TestChart.WriteCd(cd, "CD01", Installed, new TestChart());
+            File.WriteAllText(cd + ArcsForGisResource.CdvFile, File.ReadAllText(cd + ArcsForGisResource.CdvFile).Replace("Test copyright", ""));
+            bool isChartCd;
+            CatalogInstallationStatusType status;
+            Assert.True(CatalogFileInstaller.Fetch().CanInstallCatalogFiles(cd, out isChartCd, out status));
+        }
+
         [Theory]
         [InlineData("CD01", 0, CatalogInstallationStatusType.Ok)]
         [InlineData("CD01", -1, CatalogInstallationStatusType.InstallingOlderChartCatalog)]
