@@ -268,8 +268,8 @@ namespace Pelrenor.PelvoLio.PDBPipe
     }
 
     /// <summary>
-    /// Type-library flag 0x0002 lacks FCanCreate, so this collection is not meant to be created
-    /// directly; instances come from the native side.
+    /// Type-library flag 0x0002 is FCanCreate, so the type library lets this collection be
+    /// created directly.
     /// </summary>
     [TypeLibType(((short)(0x0002)))]
     [ClassInterface(ClassInterfaceType.None)]
