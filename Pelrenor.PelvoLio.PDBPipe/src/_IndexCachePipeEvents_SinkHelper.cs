@@ -12,12 +12,12 @@ namespace Pelrenor.PelvoLio.PDBPipe {
         public int m_dwCookie;
         
         /// <summary>
-        /// skipProcessing goes to the handler as out, so it must be set there; without a handler
-        /// the caller's value stays unchanged.
+        /// cancelRemainingRecords goes to the handler as out, so it must be set there; without a
+        /// handler the caller's value stays unchanged.
         /// </summary>
-        public void RecordProcessed(int outputIndex, ref bool skipProcessing) {
+        public void RecordProcessed(int numberOfRecordsProcessed, ref bool cancelRemainingRecords) {
             if ((this.m_RecordProcessedDelegate != null)) {
-                this.m_RecordProcessedDelegate(outputIndex, out skipProcessing);
+                this.m_RecordProcessedDelegate(numberOfRecordsProcessed, out cancelRemainingRecords);
             }
         }
         
