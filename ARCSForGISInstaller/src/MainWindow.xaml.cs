@@ -23,7 +23,7 @@ namespace ARCSForGISInstaller
     {
         private String _CommandDirectory;
         private String _XMLDirectory;
-        private String vErsion;
+        private String _version;
 
         public MainWindow()
         {
@@ -91,9 +91,9 @@ namespace ARCSForGISInstaller
             psi.FileName = VCDir + @"\vcredist_x86 2008";
             System.Diagnostics.Process.Start(psi);
 
-            // Element 0 is the program path, so arcs[1] is the first real argument. "uninstall"
+            // Element 0 is the program path, so args[1] is the first real argument. "uninstall"
             // there skips the install branch.
-            string[] arcs = System.Environment.GetCommandLineArgs();
+            string[] args = System.Environment.GetCommandLineArgs();
             bool install = true;
 
             RegistryHelper registryHelper = RegistryHelper.FetchSingleton();
@@ -101,9 +101,9 @@ namespace ARCSForGISInstaller
             // Replace collapses doubled forward slashes in the stored directory.
             _CommandDirectory = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/");
 
-            if (arcs.Length>1)
+            if (args.Length>1)
             {
-                if(arcs[1]=="uninstall")
+                if(args[1]=="uninstall")
                     install = false;
             }
 
@@ -144,7 +144,7 @@ namespace ARCSForGISInstaller
         private void btnInstall_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             string _buttonName = ((Button)sender).Name;
-            string buttonActive = string.Format("pack://application:,,,/ARCSForGISInstaller;component/Resources/glass_orb_green.png");
+            string buttonActive = "pack://application:,,,/ARCSForGISInstaller;component/Resources/glass_orb_green.png";
 
             if (_buttonName == "btnInstallMaintenance")
                 imgInstallMaintenance.Source = new BitmapImage(new Uri(buttonActive));
@@ -163,7 +163,7 @@ namespace ARCSForGISInstaller
         private void btnInstall_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
             string _buttonName = ((Button)sender).Name;
-            string buttonInactive = string.Format("pack://application:,,,/ARCSForGISInstaller;component/Resources/glass_orb_blue.png");
+            string buttonInactive = "pack://application:,,,/ARCSForGISInstaller;component/Resources/glass_orb_blue.png";
 
             if (_buttonName == "btnInstallMaintenance")
                 imgInstallMaintenance.Source = new BitmapImage(new Uri(buttonInactive));
@@ -196,7 +196,7 @@ namespace ARCSForGISInstaller
             key = Registry.LocalMachine.OpenSubKey(chk, false);
             if (key != null)
             {
-                return key.Name.ToString();
+                return key.Name;
             }
             else
             {
@@ -208,43 +208,43 @@ namespace ARCSForGISInstaller
         /// Path to the per-user ribbon file. CheckArchitecture sets it and InstallRibbonToolbar
         /// reads it.
         /// </summary>
-        private string _a123 = "";
+        private string _ribbonXmlPath = "";
 
         #region Install Ribbon Toolbar
 
         private void InstallRibbonToolbar()
         {
             // Every case runs the same three steps in the same order. Only the case matching
-            // vErsion runs, and with the value set here that is "16.00".
-            vErsion = "16.00";
-            switch (vErsion)
+            // _version runs, and with the value set here that is "16.00".
+            _version = "16.00";
+            switch (_version)
             {
                 case "14.00":
-                    CheckArchitecture(vErsion);
+                    CheckArchitecture(_version);
                     // The argument is read after CheckArchitecture returns, so it holds the path
                     // that call just stored in the field. Swapping the two calls would pass
                     // whatever value the field held before.
-                    RibbonInterfaceExist(_a123);
+                    RibbonInterfaceExist(_ribbonXmlPath);
                     RegisterXMl_DllPath("14.00");
                     break;
                 case "15.00":
-                    CheckArchitecture(vErsion);
-                    RibbonInterfaceExist(_a123);
+                    CheckArchitecture(_version);
+                    RibbonInterfaceExist(_ribbonXmlPath);
                     RegisterXMl_DllPath("15.00");
                     break;
                 case "16.00":
-                    CheckArchitecture(vErsion);
-                    RibbonInterfaceExist(_a123);
+                    CheckArchitecture(_version);
+                    RibbonInterfaceExist(_ribbonXmlPath);
                     RegisterXMl_DllPath("16.00");
                     break;
                 case "17.00":
-                    CheckArchitecture(vErsion);
-                    RibbonInterfaceExist(_a123);
+                    CheckArchitecture(_version);
+                    RibbonInterfaceExist(_ribbonXmlPath);
                     RegisterXMl_DllPath("17.00");
                     break;
                 case "18.00":
-                    CheckArchitecture(vErsion);
-                    RibbonInterfaceExist(_a123);
+                    CheckArchitecture(_version);
+                    RibbonInterfaceExist(_ribbonXmlPath);
                     RegisterXMl_DllPath("18.00");
                     break;
             }
@@ -255,26 +255,26 @@ namespace ARCSForGISInstaller
 
         /// <summary>
         /// The parameter hides the field of the same name. A missing file with a non-empty path
-        /// gets a new ribbon file, and an existing file goes through RibbonXMLExit.
+        /// gets a new ribbon file, and an existing file goes through RibbonXMLExist.
         /// </summary>
-        private void RibbonInterfaceExist(string _a123)
+        private void RibbonInterfaceExist(string ribbonXmlPath)
         {
-            if (!System.IO.File.Exists(_a123))
+            if (!System.IO.File.Exists(ribbonXmlPath))
             {
 
-                if (_a123 != "")
+                if (ribbonXmlPath != "")
                 {
-                    CreateNewXml(_a123);
+                    CreateNewXml(ribbonXmlPath);
                 }
 
                 else
-                    MessageBox.Show("Pelvolio" + vErsion + "Not Installed");
+                    MessageBox.Show("Pelvolio" + _version + "Not Installed");
 
             }
 
             else
             {
-                RibbonXMLExit(_a123);
+                RibbonXMLExist(ribbonXmlPath);
             }
 
         }
@@ -283,9 +283,9 @@ namespace ARCSForGISInstaller
 
 
         /// <summary>
-        /// Sets _a123 to the per-user GMRibbonCustomUI.xml path for Version. Both branches produce
-        /// the same path. The else branch first creates the folder so the file can be written
-        /// later, and CreateDirectory does nothing if the folder already exists.
+        /// Sets _ribbonXmlPath to the per-user GMRibbonCustomUI.xml path for Version. Both branches
+        /// produce the same path. The else branch first creates the folder so the file can be
+        /// written later, and CreateDirectory does nothing if the folder already exists.
         /// </summary>
         void CheckArchitecture(string Version)
         {
@@ -297,8 +297,8 @@ namespace ARCSForGISInstaller
             if (GetRegMyKey("SOFTWARE\\Wow6432Node\\Pelrenor\\PelvoLio Essentials\\" + Version) != null && GetRegMyKey("SOFTWARE\\Wow6432Node\\Pelrenor\\PelvoLio Essentials\\" + Version).Contains(Version) == true
                 && System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + Version))
             {
-                _a123 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + Version;
-                _a123 += @"\GMRibbonCustomUI.xml";
+                _ribbonXmlPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + Version;
+                _ribbonXmlPath += @"\GMRibbonCustomUI.xml";
             }
             else
             {
@@ -306,8 +306,8 @@ namespace ARCSForGISInstaller
                 string path = @"\Pelrenor\PelvoLio Essentials\" + Version;
 
                 Directory.CreateDirectory(root + path);
-                _a123 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + Version;
-                _a123 += @"\GMRibbonCustomUI.xml";
+                _ribbonXmlPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\" + Version;
+                _ribbonXmlPath += @"\GMRibbonCustomUI.xml";
             }
         }
 
@@ -318,7 +318,7 @@ namespace ARCSForGISInstaller
         /// last matching tab: 0 means none was found, 1 visible, 2 hidden. A tab with any other
         /// visible value leaves flag unchanged. Always returns true.
         /// </summary>
-        private bool RibbonXMLExit(string path)
+        private bool RibbonXMLExist(string path)
         {
             XmlTextReader reader = null;
             reader = new XmlTextReader(path);

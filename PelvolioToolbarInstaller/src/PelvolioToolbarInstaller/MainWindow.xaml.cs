@@ -174,14 +174,14 @@ namespace PelvolioToolbarInstaller
 
                         backgroundWorker.ReportProgress(13);
 
-                        // #2 Add Menu Items
+                        // Add Menu Items
                         AddMenuItems();
 
                         _GeoApp.SetProgressBarPosition(4);
 
                         backgroundWorker.ReportProgress(14);
 
-                        // #3 Add Tool Bar
+                        // Add Tool Bar
                         AddToolbar();
 
                         _GeoApp.SetProgressBarPosition(5);
