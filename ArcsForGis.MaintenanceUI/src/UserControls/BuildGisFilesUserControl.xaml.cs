@@ -138,7 +138,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
         private void BuildFiles(bool isAllSelected)
         {
             // Set up the listener to get error messages from the build thread.
-            using(ArcsForGis.Common.Messaging.MessageListener pseduoLogFile = MessageListener.CreateAndRegister())
+            using(ArcsForGis.Common.Messaging.MessageListener messageListener = MessageListener.CreateAndRegister())
             {
                 // The listener is registered before counting and building so it collects every
                 // message the build sends.
@@ -170,7 +170,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                     CxData.FetchSingleton().SaveCacheLists();
                     // Only Error messages count; warnings and information from the build raise no
                     // dialog.
-                    int noOfErrors = pseduoLogFile.MessageList.Where(x => x.MessageType == MessageType.Error).Count();
+                    int noOfErrors = messageListener.MessageList.Where(x => x.MessageType == MessageType.Error).Count();
                     if(noOfErrors > 0)
                     {
                         System.Text.StringBuilder sb = new System.Text.StringBuilder();

@@ -112,13 +112,13 @@ namespace ArcsForGis.MaintenanceUI.UserControls
         private bool IsOkToInstallCatalog(CatalogFileInstaller catFile)
         {
             bool isOK = false;
-            bool isLatestCD;
+            bool isChartCd;
             CatalogInstallationStatusType installStatus;
 
-            if (catFile.CanInstallCatalogFiles(CatalogPath, out isLatestCD, out installStatus))
+            if (catFile.CanInstallCatalogFiles(CatalogPath, out isChartCd, out installStatus))
             {
                 string question = string.Empty;
-                if (isLatestCD)
+                if (isChartCd)
                 {
                     question = string.Format("CD found at location {0} is not an Update CD\nCatalog files are normally installed from the latest Update CD\n\nDo you want to continue using this CD?", CatalogPath);
                     MessageBoxResult result = MessageBox.Show(question, ArcsForGisResource.ProductSuiteName, 

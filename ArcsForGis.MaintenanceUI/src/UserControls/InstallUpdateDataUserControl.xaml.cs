@@ -122,10 +122,10 @@ namespace ArcsForGis.MaintenanceUI.UserControls
             this.UpdateCdPath = RegistryHelper.FetchSingleton().GetChartSourcePath();
 
             CatalogInstallationStatusType catalogInstallationStatusType;
-            bool canInstall, installedNewCatalog;
+            bool isChartCd, installedNewCatalog;
 
             // See if this cd is older, not installed, or current
-            bool ok = catalogFileInstaller.CanInstallCatalogFiles(this.UpdateCdPath, out canInstall, out catalogInstallationStatusType);
+            bool ok = catalogFileInstaller.CanInstallCatalogFiles(this.UpdateCdPath, out isChartCd, out catalogInstallationStatusType);
 
             bool foundCatalogFile = catalogFileInstaller.IsUpdateCdFound();
 

@@ -129,11 +129,11 @@ namespace ArcsForGis.MaintenanceUI.UserControls
 
             this.UpdateCdPath = reg.GetChartSourcePath();
             CatalogInstallationStatusType resultType;
-            bool errorFound;
+            bool isChartCd;
 
             // readyToInstall starts as the installer's verdict for the stored path. It is then
             // narrowed by the user's answer and by the install result.
-            bool readyToInstall = catalogFileInstaller.CanInstallCatalogFiles(UpdateCdPath, out errorFound, out resultType);
+            bool readyToInstall = catalogFileInstaller.CanInstallCatalogFiles(UpdateCdPath, out isChartCd, out resultType);
             bool foundUpdateCd = catalogFileInstaller.IsUpdateCdFound();
 
             if (foundUpdateCd)
@@ -151,10 +151,10 @@ namespace ArcsForGis.MaintenanceUI.UserControls
 
                 if (readyToInstall)
                 {
-                    bool foundError;
+                    bool isNewUpdate;
                     // All three application properties must be set as bools before this control
                     // loads. A missing key unboxes null and throws.
-                    readyToInstall = catalogFileInstaller.InstallCatalogFiles(false,out foundError, (bool)Application.Current.Properties["UseHardwareKey"], (bool)Application.Current.Properties["nEWHardwarekeyFound"], (bool)Application.Current.Properties["oLDHardwareKeyFound"]);
+                    readyToInstall = catalogFileInstaller.InstallCatalogFiles(false,out isNewUpdate, (bool)Application.Current.Properties["UseHardwareKey"], (bool)Application.Current.Properties["nEWHardwarekeyFound"], (bool)Application.Current.Properties["oLDHardwareKeyFound"]);
                 }
             }
 
