@@ -32,10 +32,10 @@ namespace ArcsForGis.LiteViewer
                 e.Cancel = true;
             }         
         }
-        private void anotherCall()
+        private void OpenChartOnNewMainPage()
         {
             MainPage mpage = new MainPage(this);
-            mpage.Call();
+            mpage.OpenChart();
         }
 
         private void Window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)

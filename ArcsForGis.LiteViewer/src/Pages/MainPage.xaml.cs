@@ -153,7 +153,7 @@ namespace ArcsForGis.LiteViewer.Pages
         /// <summary>
         /// Lets other code start the same open-chart flow as the Open button.
         /// </summary>
-        public void Call()
+        public void OpenChart()
         {
             Open_Click(this, null);
         }
@@ -220,10 +220,10 @@ namespace ArcsForGis.LiteViewer.Pages
             // Every item in tabImages must be a CloseableTabItem or the cast throws. Tabs are
             // matched on Chart alone, so opening a chart already shown selects its tab instead of
             // adding a second.
-            IEnumerable<CustomControls.CloseableTabItem> oveerlap = ((ImagePage)subFrame.Content).tabImages.Items.Cast<CustomControls.CloseableTabItem>().Where(t => t.oChart.Chart == oChartIn.Chart);
+            IEnumerable<CustomControls.CloseableTabItem> overlap = ((ImagePage)subFrame.Content).tabImages.Items.Cast<CustomControls.CloseableTabItem>().Where(t => t.oChart.Chart == oChartIn.Chart);
 
-            if (oveerlap.Count() != 0)
-                ((ImagePage)subFrame.Content).tabImages.SelectedItem = oveerlap.ElementAt(0);
+            if (overlap.Count() != 0)
+                ((ImagePage)subFrame.Content).tabImages.SelectedItem = overlap.ElementAt(0);
             else
             {
                 CustomControls.CloseableTabItem oTab = new CustomControls.CloseableTabItem();

@@ -55,12 +55,12 @@ namespace ArcsForGis.LiteViewer.UserControls
                         lblScaleFactorCaption.Content ="";
                         lblScaleFactor.Content ="";
                         ArcsForGis.BusinessLayer.Chart.ArcTypes.Latitude objLatitude = ArcsForGis.BusinessLayer.Chart.ArcTypes.Latitude.Fetch(admFile.ProjParam1);
-                        lblLatOrLong.Content = (objLatitude as ArcsForGis.BusinessLayer.Chart.ArcTypes.DegreesBase)?.DisplayString;
+                        lblLatOrLong.Content = objLatitude?.DisplayString;
                     }
                     else
                     {
                         ArcsForGis.BusinessLayer.Chart.ArcTypes.Longitude objLongitude = ArcsForGis.BusinessLayer.Chart.ArcTypes.Longitude.Fetch(admFile.ProjParam2);
-                        lblLatOrLong.Content = (objLongitude as ArcsForGis.BusinessLayer.Chart.ArcTypes.DegreesBase)?.DisplayString;
+                        lblLatOrLong.Content = objLongitude?.DisplayString;
                     }
                 }
             }

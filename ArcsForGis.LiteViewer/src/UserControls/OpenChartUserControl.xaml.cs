@@ -336,7 +336,7 @@ namespace ArcsForGis.LiteViewer.UserControls
         {
             // Preview runs before the grid's own key handling, so marking Enter and the arrows
             // handled replaces its built-in row movement.
-            if (e.Key.Equals(Key.Return) || e.Key.Equals(Key.Return))
+            if (e.Key.Equals(Key.Return))
             {
                 e.Handled = true;                
                 LaunchChartFromDoubleClick();                
