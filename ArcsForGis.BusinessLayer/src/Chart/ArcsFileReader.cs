@@ -299,8 +299,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                 if (checkCrcs || setCrc)
                 {
                     // Only whole 8-byte blocks are checksummed. A 1,003-byte file gives 1,000.
-                    long ii = data.Length - (data.Length % 8);
-                    uint calculatedCrc = this.CheckCRC(data, ii);
+                    uint calculatedCrc = this.CheckCRC(data, data.Length - (data.Length % 8));
                     if (calculatedCrc != dataInfo.IndexChi.IndexCrc)
                     {
                         if (checkCrcs)
@@ -472,9 +471,9 @@ namespace ArcsForGis.BusinessLayer.Chart
                             // under the name without its last extension, only the first time that
                             // key appears.
                             string nm = Zennoren._Name;
-                            string pon = nm.Substring(0, nm.LastIndexOf("."));
-                            if (!Zennoren.Total.ContainsKey(pon))
-                                Zennoren.Total.Add(pon, ArcsDataInfo.Raster);
+                            string rasterKey = nm.Substring(0, nm.LastIndexOf("."));
+                            if (!Zennoren.Total.ContainsKey(rasterKey))
+                                Zennoren.Total.Add(rasterKey, ArcsDataInfo.Raster);
                         }
                         else
                         {

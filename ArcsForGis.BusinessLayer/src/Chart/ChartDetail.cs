@@ -58,13 +58,13 @@ namespace ArcsForGis.BusinessLayer.Chart
                         return 0;
                     }
 
-                    Boolean ugl1 = Char.IsLetter(Det1.ChartNo[0]);
-                    Boolean ugl2 = Char.IsLetter(Det2.ChartNo[0]); ; 
+                    Boolean startsWithLetter1 = Char.IsLetter(Det1.ChartNo[0]);
+                    Boolean startsWithLetter2 = Char.IsLetter(Det2.ChartNo[0]);
 
                     String n1 = "", n2="";
                     int in1 = 0; int in2 = 0; int sub=0;  
 
-                    if (ugl1 == false && ugl2 == false)
+                    if (startsWithLetter1 == false && startsWithLetter2 == false)
                     {
                         n1 = Det1.ChartNo;
                         for (int i = 0; i < Det1.ChartNo.Length; i++)
@@ -90,11 +90,11 @@ namespace ArcsForGis.BusinessLayer.Chart
                         sub = in1 - in2;
                         return sub;
                     }
-                    else if (ugl1 == true && ugl2 == false)
+                    else if (startsWithLetter1 == true && startsWithLetter2 == false)
                     {
                         return 1;
                     }
-                    else if (ugl1== true && ugl2 == true)
+                    else if (startsWithLetter1== true && startsWithLetter2 == true)
                     {
                             
                         Regex r = new Regex("^[-]");

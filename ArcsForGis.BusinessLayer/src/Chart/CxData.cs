@@ -280,9 +280,9 @@ namespace ArcsForGis.BusinessLayer.Chart
         /// </summary>
         internal void UpdateInstalledChartInfoForChart(string chartNo)
         {
-            string ny = CatalogHelper.GetDirectoryName(_registry.GetArcsPath(), chartNo);
-            ny += chartNo;
-            ny += ".hdr";
+            string hdrFile = CatalogHelper.GetDirectoryName(_registry.GetArcsPath(), chartNo);
+            hdrFile += chartNo;
+            hdrFile += ".hdr";
 
             ArcsFileReader reader = ArcsFileReader.FetchSingleton();
 
@@ -290,12 +290,12 @@ namespace ArcsForGis.BusinessLayer.Chart
 
             if (packet != null)
             {
-                reader.ReadHdrFileData(ny, packet);
+                reader.ReadHdrFileData(hdrFile, packet);
             }
             else
             {
                 packet = PacketInfo.Fetch();
-                if (reader.ReadHdrFileData(ny, packet))
+                if (reader.ReadHdrFileData(hdrFile, packet))
                 {
                     ChartsInstalled.Add(packet);
                 }

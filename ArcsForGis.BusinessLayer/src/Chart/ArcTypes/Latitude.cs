@@ -147,11 +147,11 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
             );
 
       double dcm = ((double)Decimals / 1000.0) * 60.0;
-      Position = ((double)Degrees + ((double)Minutes / 60.0) + ((double)dcm / 3600.0));
+      Position = ((double)Degrees + ((double)Minutes / 60.0) + (dcm / 3600.0));
       if (Direction == 'S')
         Position = -Position;
 
-      NormalizedPos = (int)(((double)Position + 90) * 1000000);
+      NormalizedPos = (int)((Position + 90) * 1000000);
 
       return true;
     }
