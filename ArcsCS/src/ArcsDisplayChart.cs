@@ -65,7 +65,7 @@ namespace ArcsCS
         private byte[] ImageArray1 = null;
         private static byte[] ImageArray = null;
         private string name; 
-        private static uint[] castin;
+        private static uint[] cachedPalette;
         private static byte[] castin20;
         private static byte[] castin245;
         private static byte[] castin2;
@@ -78,7 +78,7 @@ namespace ArcsCS
         /// Selects which of the two implementations every method follows. Because it is static,
         /// setting it in any Open affects all instances.
         /// </summary>
-        private static bool ToDo = false;
+        private static bool UseChartG = false;
 
         /// <summary>
         /// The border arrays always hold four corners, in the order top-left, top-right,
@@ -191,8 +191,8 @@ namespace ArcsCS
 
         public bool Open(uint key)
         {
-            ToDo = true;
-            if (ToDo == false)
+            UseChartG = true;
+            if (UseChartG == false)
             {
                 bool success = false;
 
@@ -524,9 +524,7 @@ namespace ArcsCS
         /// </summary>
         public bool Get8BitLine(int offset, int lineno, ref byte[] pLinebuf, int bufsize, uint key)
         {
-            string a1 = name;
-
-            if (ToDo == false)
+            if (UseChartG == false)
             {
                 int maxHeight = HelperClass.heightList.Max();  
                 int key1 = HelperClass.heightList[HelperClass.heightList.Count -1];
@@ -637,12 +635,11 @@ namespace ArcsCS
         /// </summary>
         public void GetPalette(ref uint[] pLinebuf, uint key)
         {
-             string a1 = name;
-            if (ToDo == false)
+            if (UseChartG == false)
             {
 
                 // Convert S-57 Rgb into Win32 color      
-                if (castin == null)
+                if (cachedPalette == null)
                 {
                     // Built once per process and then reused for every chart on this path, even if
                     // a later chart's palette differs.
@@ -656,11 +653,11 @@ namespace ArcsCS
                            ArcsDataInfo.Raster.Rgb[i].Green, ArcsDataInfo.Raster.Rgb[i].Red);
                         pLinebuf[i] = (uint)ColorTranslator.ToWin32(color);
                     }
-                    castin = pLinebuf;
+                    cachedPalette = pLinebuf;
                 }
                 else
                 {
-                    pLinebuf = castin;
+                    pLinebuf = cachedPalette;
                 }
             }
             else
@@ -720,7 +717,7 @@ namespace ArcsCS
         public bool PixelToLatLon(int rasterX, int rasterY, ref double pLatitude,
             ref double pLongitude, uint key)
         {
-            if (ToDo == true)
+            if (UseChartG == true)
             {
                 // Inverse of LatLonToPixel. For example, rasterY 400 with top 51, bottom 50 and
                 // height 800 gives 400*(−1/800)+51, which is 50.5.
@@ -738,7 +735,7 @@ namespace ArcsCS
         /// </summary>
         private ArcsDisplayDataEntry GetEntryForChart(string sChartNo)
         {
-            if (ToDo == true)
+            if (UseChartG == true)
             {
                 InstalledChartData instData = InstalledChartData.Fetch();
                 oEntry = instData.FullInstalledList.Find(x => x.Chart == sChartNo);
