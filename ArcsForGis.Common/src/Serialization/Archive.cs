@@ -116,7 +116,7 @@ namespace ArcsForGis.Common.Serialization
             // The string is written as an Int32 length followed by its chars in the writer's
             // encoding, UTF-8 by default. Read(out string) has to use the same encoding to read it
             // back.
-            writer.Write(Convert.ToInt32(s.Length));
+            writer.Write(s.Length);
             writer.Write(s.ToCharArray());
         }
 
@@ -248,7 +248,7 @@ namespace ArcsForGis.Common.Serialization
         public void Read(out byte[] buffer, int bufferSize)
         {
             buffer = new byte[bufferSize];
-            reader.Read(buffer, 0, (int)bufferSize);
+            reader.Read(buffer, 0, bufferSize);
         }
     }
 }
