@@ -112,15 +112,15 @@ namespace ArcsForGis.BusinessLayer.Chart
                 // The pointer and catalog files sit under the info folder on the disc, while the
                 // CDV file sits at the disc root.
                 _ptrFileSourcePath = sourceFolder + ArcsForGisResource.InfoFileDirectory + (ArcsForGisResource.PtrFile);
-                bool isValiPtrFile = File.Exists(_ptrFileSourcePath);
-                if (!isValiPtrFile)
+                bool isValidPtrFile = File.Exists(_ptrFileSourcePath);
+                if (!isValidPtrFile)
                 {
                     MessageRecorder.RecordError("Pointer file can not be found.");
                 }
 
                 _catFileSourcePath = sourceFolder + ArcsForGisResource.InfoFileDirectory + (ArcsForGisResource.CatFile);
-                bool isValiCatFile = File.Exists(_catFileSourcePath);
-                if (!isValiCatFile)
+                bool isValidCatFile = File.Exists(_catFileSourcePath);
+                if (!isValidCatFile)
                 {
                     MessageRecorder.RecordError("Catalog file can not be found.");
                 }
@@ -128,7 +128,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                 // All three files must be present, and the CDV must be readable, before installing
                 // is allowed. Each missing piece is logged on its own, so one call can record
                 // several errors.
-                _canInstallCatalogFiles = (isValidCdvFile && isValiPtrFile && isValiCatFile);
+                _canInstallCatalogFiles = (isValidCdvFile && isValidPtrFile && isValidCatFile);
             }
             else
             {

@@ -64,8 +64,8 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                 
                 if (IsOkToInstallCatalog(catFile))
                 {
-                    bool isLatestCD;
-                    bool isOk = catFile.InstallCatalogFiles(true, out isLatestCD, 
+                    bool isNewUpdate;
+                    bool isOk = catFile.InstallCatalogFiles(true, out isNewUpdate, 
                         (bool)Application.Current.Properties["UseHardwareKey"], (bool)Application.Current.Properties["nEWHardwarekeyFound"], (bool)Application.Current.Properties["oLDHardwareKeyFound"]);
 
                     // Only Error messages are counted; exactly one gives "An error", two or more

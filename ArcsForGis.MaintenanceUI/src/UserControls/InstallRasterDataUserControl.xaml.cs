@@ -185,9 +185,9 @@ namespace ArcsForGis.MaintenanceUI.UserControls
             // an install throws.
             using(MessageListener listener = MessageListener.CreateAndRegister(null, null, false))
             {
-                Dictionary<string, int> configurations = RasterData.GetCdsRequiredForAddingCharts(isAllSelected, (bool)Application.Current.Properties["UseHardwareKey"], (bool)Application.Current.Properties["nEWHardwarekeyFound"], (bool)Application.Current.Properties["oLDHardwareKeyFound"]);
+                Dictionary<string, int> cdsRequired = RasterData.GetCdsRequiredForAddingCharts(isAllSelected, (bool)Application.Current.Properties["UseHardwareKey"], (bool)Application.Current.Properties["nEWHardwarekeyFound"], (bool)Application.Current.Properties["oLDHardwareKeyFound"]);
 
-                foreach (KeyValuePair<string, int> pair in configurations)
+                foreach (KeyValuePair<string, int> pair in cdsRequired)
                 {
                     // Stops at the first CD whose install returns false. The remaining CDs in the
                     // dictionary are skipped, but the error check and the grid reload still run.

@@ -127,13 +127,13 @@ namespace ArcsForGis.MaintenanceUI.UserControls
             // See if this cd is older, not installed, or current
             bool ok = catalogFileInstaller.CanInstallCatalogFiles(this.UpdateCdPath, out isChartCd, out catalogInstallationStatusType);
 
-            bool foundCatalogFile = catalogFileInstaller.IsUpdateCdFound();
+            bool foundUpdateCd = catalogFileInstaller.IsUpdateCdFound();
 
-            if (foundCatalogFile)
+            if (foundUpdateCd)
             {
                 // Messages raised inside this block are collected in MessageList for the error
                 // summary below.
-                using (MessageListener messageListeningWindow = MessageListener.CreateAndRegister())
+                using (MessageListener messageListener = MessageListener.CreateAndRegister())
                 {
                     // Also apply the install conditions to the CD pointed to by the registry value
                     if (ok && catalogInstallationStatusType != CatalogInstallationStatusType.IsSameCatalog)
@@ -158,12 +158,12 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                         WorkingDialog.RunBackgroundAction(() => { this.UpdateData.Initialise(); },
                             "Searching for Chart Updates");
                     }
-                    else if (messageListeningWindow.MessageList.Count(x => x.MessageType != MessageType.Information) > 0)
+                    else if (messageListener.MessageList.Count(x => x.MessageType != MessageType.Information) > 0)
                     {
                         // Cannot continue waiting for user response as can't continue in current state.
                         StringBuilder sb = new StringBuilder();
                         sb.AppendLine("Unable to install update data due to the following errors:");
-                        foreach (var message in messageListeningWindow.MessageList.Where(x => x.MessageType != MessageType.Information))
+                        foreach (var message in messageListener.MessageList.Where(x => x.MessageType != MessageType.Information))
                         {
                             sb.Append("- ");
                             sb.Append(message.Message);
@@ -179,7 +179,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
             this.LastUpdateCdPath = this.UpdateCdPath;
 
             // Only show the grids when we've assigned DB data to them        
-            this.ShowUpdateGrids = (ok && foundCatalogFile);
+            this.ShowUpdateGrids = (ok && foundUpdateCd);
             // The path section and the grids are never visible together, so a failed check leaves
             // the user able to pick another path.
             this.ShowUpdateCdSection = (this.ShowUpdateGrids == false);
@@ -313,7 +313,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
 
         void Install(bool isAllSelected)
         {
-            using (var messageListeningWindow = MessageListener.CreateAndRegister())
+            using (var messageListener = MessageListener.CreateAndRegister())
             {
                 int numberUpdates = this.UpdateData.GetNumberOfUpdatesToInstall(isAllSelected);
 
@@ -337,7 +337,7 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                 }, "Installing Chart Updates");
 
                 // Only showing error messages in the message box.  Other messages will be in the message list.
-                int messageCount = messageListeningWindow.MessageList.Where(x => x.MessageType == MessageType.Error).Count();
+                int messageCount = messageListener.MessageList.Where(x => x.MessageType == MessageType.Error).Count();
                 // Only Error messages count here, unlike Initialise, which also reports warnings.
                 if (messageCount > 0)
                 {

@@ -63,8 +63,8 @@ namespace ArcsForGis.MaintenanceUI.UserControls
                 // descending.
                 if (this.bChartNoDefaultSortOrder)
                 {
-                    ChartDetail.RevCompareChartNumbers cspd = new ChartDetail.RevCompareChartNumbers();
-                    this.VerifyData.InstalledList.ListofChartDetails.Sort(cspd);
+                    ChartDetail.RevCompareChartNumbers reverseComparer = new ChartDetail.RevCompareChartNumbers();
+                    this.VerifyData.InstalledList.ListofChartDetails.Sort(reverseComparer);
                     this.bChartNoDefaultSortOrder = false;
                 }
                 else
