@@ -428,7 +428,7 @@ namespace ARCSForGISInstaller
         }
 
 
-        private void changeXMLVal(String element, String findelementval, String value, string path)
+        private void changeXMLVal(String attributeName, String oldValue, String value, string path)
         {
             try
             {
@@ -440,14 +440,14 @@ namespace ARCSForGISInstaller
 
                 // Only the "My Workflow" tab is matched. Arguments must not contain a single quote,
                 // or the query is malformed and the catch below shows the error.
-                String xq = "GMRibbonCustomUI/tabs/tab[@name='My Workflow'][@" + element + "='" + findelementval + "']";
+                String xq = "GMRibbonCustomUI/tabs/tab[@name='My Workflow'][@" + attributeName + "='" + oldValue + "']";
                 XmlNode node = doc.SelectSingleNode(xq);
 
                 if (node != null)
                 {
                     // Only the first matching node is changed. The file is saved even when nothing
                     // matched.
-                    node.Attributes[element].Value = value;
+                    node.Attributes[attributeName].Value = value;
                 }
 
                 //Save the document

@@ -631,15 +631,15 @@ namespace ArcsForGis.BusinessLayer.Chart
             while (tilePosn < 16384 && posn < b.Length)
             {
                 int n;
-                ushort voi = b[posn++];
+                ushort byte1 = b[posn++];
 
-                switch (pal.Table[voi][0])
+                switch (pal.Table[byte1][(short)TableEntryValues.ProcessingInstruction])
                 {
                     case 1:
                         /* Type-1 (Run, one colour byte):
                          * Repeat the single colour byte (byte followed by) count times  */
-                        n = RunLength(tile, tilePosn, pal.Table[voi][2]);
-                        tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                        n = RunLength(tile, tilePosn, pal.Table[byte1][(short)TableEntryValues.RepeatCount]);
+                        tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                         tilePosn = tilePosn + n;
                         break;
 
@@ -662,7 +662,7 @@ namespace ArcsForGis.BusinessLayer.Chart
                             }
                             ushort temp2 = b[posn++];
                             n = RunLength(tile, tilePosn, temp * 256 + temp2);
-                            tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                            tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                             tilePosn = tilePosn + n;
                         }
                         else
@@ -671,25 +671,25 @@ namespace ArcsForGis.BusinessLayer.Chart
                             //   is indicated as  257-n  . Hence, 128 would give 129 pixel
                             //   while 255 gives 2 pixels.
                             n = RunLength(tile, tilePosn, 257 - temp);
-                            tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                            tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                             tilePosn = tilePosn + n;
                         }
                         break;
                     case 3:
                         // Type-3 (Two color bytes)
                         // Output the two colour bytes in sequence.
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][1]);
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][2]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte2]);
                         break;
 
                     case 4:
                         /* Type-4 (Run, one colour byte, plus one additional byte)
                   * Repeats the colour byte (C1) C2 times,
                   * followed by a single colour byte C3. */
-                        n = RunLength(tile, tilePosn, pal.Table[voi][2]);
-                        tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                        n = RunLength(tile, tilePosn, pal.Table[byte1][(short)TableEntryValues.RepeatCount]);
+                        tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                         tilePosn = tilePosn + n;
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][3]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte3]);
                         break;
 
                     case 5:
@@ -711,25 +711,25 @@ namespace ArcsForGis.BusinessLayer.Chart
                             }
                             ushort temp2 = b[posn++];
                             n = RunLength(tile, tilePosn, (value * 256) + temp2);
-                            tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                            tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                             tilePosn = tilePosn + n;
                         }
                         else
                         {
                             n = RunLength(tile, tilePosn, 257 - value);
-                            tile.MemSet(tilePosn, (byte)pal.Table[voi][1], n);
+                            tile.MemSet(tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1], n);
                             tilePosn = tilePosn + n;
                         }
 
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][2]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte2]);
                         break;
 
                     case 6:
                         /* Type-6 (Echo):
                          * Output colours C1, C2 and C3 in sequence. */
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][1]);
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][2]);
-                        PutPixel(tile, ref tilePosn, (byte)pal.Table[voi][3]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte1]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte2]);
+                        PutPixel(tile, ref tilePosn, (byte)pal.Table[byte1][(short)TableEntryValues.VariableByte3]);
                         break;
 
                     case 7:
@@ -827,15 +827,15 @@ namespace ArcsForGis.BusinessLayer.Chart
             //Function for checking CRC-32 checksum
             //Define polynomial 
             //Use bit offset in polynomial to set it up.
-            int[] howto = { 0, 1, 2, 4, 5, 7, 8, 10, 11, 12, 16, 22, 23, 26 };
+            int[] exponent_bits = { 0, 1, 2, 4, 5, 7, 8, 10, 11, 12, 16, 22, 23, 26 };
             uint accum = UInt32.MaxValue;//Accumulator register index
             uint polynomial = 0;
             int i;
 
-            for (i = 0; i < 14; ++i)    //Make 32 bit reversed mask using howto values
+            for (i = 0; i < 14; ++i)    //Make 32 bit reversed mask using exponent_bits values
             {
                 uint temp = 1;
-                polynomial |= temp << (31 - howto[i]);
+                polynomial |= temp << (31 - exponent_bits[i]);
             }
             for (long j = 0; j < len; ++j)
             {

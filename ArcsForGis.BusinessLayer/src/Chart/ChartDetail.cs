@@ -100,20 +100,20 @@ namespace ArcsForGis.BusinessLayer.Chart
                         Regex r = new Regex("^[-]");
                         if (r.IsMatch(Det1.ChartNo))
                             {
-                                String Valn1 = Det1.ChartNo.Substring(0, Det1.ChartNo.IndexOf("-")).Trim();
-                                String Valn2 = Det2.ChartNo.Substring(0, Det2.ChartNo.IndexOf("-")).Trim();
-                                String Result1 = System.Text.RegularExpressions.Regex.Replace(Valn1, "[^0-9]+", string.Empty);
-                                String Result2 = System.Text.RegularExpressions.Regex.Replace(Valn2, "[^0-9]+", string.Empty);
+                                String prefix1 = Det1.ChartNo.Substring(0, Det1.ChartNo.IndexOf("-")).Trim();
+                                String prefix2 = Det2.ChartNo.Substring(0, Det2.ChartNo.IndexOf("-")).Trim();
+                                String Result1 = System.Text.RegularExpressions.Regex.Replace(prefix1, "[^0-9]+", string.Empty);
+                                String Result2 = System.Text.RegularExpressions.Regex.Replace(prefix2, "[^0-9]+", string.Empty);
                                 n1 = Result1;
                                 n2= Result2;
                             }
 
-                        String Valn11 = "";
-                        String Valn21 = "";
-                        Valn11 = System.Text.RegularExpressions.Regex.Replace(Det1.ChartNo, "[^0-9]+", string.Empty);
-                        Valn21 = System.Text.RegularExpressions.Regex.Replace(Det2.ChartNo, "[^0-9]+", string.Empty);
-                        n1 = Valn11;
-                        n2 = Valn21;
+                        String digits1 = "";
+                        String digits2 = "";
+                        digits1 = System.Text.RegularExpressions.Regex.Replace(Det1.ChartNo, "[^0-9]+", string.Empty);
+                        digits2 = System.Text.RegularExpressions.Regex.Replace(Det2.ChartNo, "[^0-9]+", string.Empty);
+                        n1 = digits1;
+                        n2 = digits2;
                        
                         in1 = Int32.Parse(n1);
                         in2 = Int32.Parse(n2);

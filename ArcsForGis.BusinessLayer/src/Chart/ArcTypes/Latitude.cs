@@ -146,8 +146,8 @@ namespace ArcsForGis.BusinessLayer.Chart.ArcTypes
                 Direction
             );
 
-      double dcm = ((double)Decimals / 1000.0) * 60.0;
-      Position = ((double)Degrees + ((double)Minutes / 60.0) + (dcm / 3600.0));
+      double secs = ((double)Decimals / 1000.0) * 60.0;
+      Position = ((double)Degrees + ((double)Minutes / 60.0) + (secs / 3600.0));
       if (Direction == 'S')
         Position = -Position;
 
