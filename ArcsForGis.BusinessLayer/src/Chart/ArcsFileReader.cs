@@ -791,7 +791,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             for (int i = 0; i < 14; i++)
             {
                 uint value = 1;
-                polynomial |= (value << unchecked((int)(31 - exponent_bits[i])));
+                polynomial |= (value << (31 - exponent_bits[i]));
             }
 
             // Covers the first len bytes; len must not exceed ptr.Length. With the initial and
@@ -810,7 +810,7 @@ namespace ArcsForGis.BusinessLayer.Chart
             // One byte, lowest bit first. Only the low 8 bits of data take part.
             for (int chcount = 8; chcount > 0; chcount--)
             {
-                uint bit = (uint)(data ^ accum) & 1;
+                uint bit = (data ^ accum) & 1;
                 if (bit != 0)
                 {
                     accum = (accum >> 1) ^ polynomial;
