@@ -86,10 +86,16 @@ namespace ARCSForGISInstaller
             psi.CreateNoWindow = true;
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             // The redistributable is launched without waiting, so it may still be installing while
-            // the toolbar steps below run. The call is outside any try, so if the file cannot be
-            // started, Process.Start throws and nothing below runs.
+            // the toolbar steps below run. If the file cannot be started, the steps below still run.
             psi.FileName = VCDir + @"\vcredist_x86 2008";
-            System.Diagnostics.Process.Start(psi);
+            try
+            {
+                System.Diagnostics.Process.Start(psi);
+            }
+            catch (Exception ex)
+            {
+
+            }
 
             // Element 0 is the program path, so args[1] is the first real argument. "uninstall"
             // there skips the install branch.
@@ -119,7 +125,14 @@ namespace ARCSForGISInstaller
                         _XMLDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\ARCS";
                         if (_XMLDirectory != "")
                         {
-                            InstallRibbonToolbar();
+                            try
+                            {
+                                InstallRibbonToolbar();
+                            }
+                            catch (Exception ex)
+                            {
+                                System.Windows.MessageBox.Show(ex.Message);
+                            }
 
                         }
                         else
@@ -133,7 +146,14 @@ namespace ARCSForGISInstaller
 
         private void btnRemovePelvoLioToolbar_Click(object sender, RoutedEventArgs e)
         {
-            UNRegisterXMl_DllPath();
+            try
+            {
+                UNRegisterXMl_DllPath();
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message);
+            }
         }
 
         #region Button hover images
@@ -522,13 +542,9 @@ namespace ARCSForGISInstaller
             path_xmlcomndset = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\ARCS";
             RegistryHelper registryHelper = RegistryHelper.FetchSingleton();
             path_dll = registryHelper.GetDirectoryProfileValue("ARCSGMLoader", "").Replace("//", "/").TrimEnd('\\');
-            // Versions are checked from 13.00 up to 16.00, and the first existing per-user folder
-            // wins.
-            if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
-            {
-                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
-            }
-            else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00"))
+            // Versions are checked from 16.00 (the one install uses) down to 13.00, and the first
+            // existing per-user folder wins.
+            if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00"))
             {
                 _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
             }
@@ -536,7 +552,11 @@ namespace ARCSForGISInstaller
             {
                 _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
             }
-            else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00"))
+            else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00"))
+            {
+                _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
+            }
+            else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
             {
                 _CommandLineAppToRun = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\Pelrenor\PelvoLio Professional\Program";
             }
@@ -549,9 +569,9 @@ namespace ARCSForGISInstaller
 
                 // Only the ribbon file of the first version found is edited. Its "My Workflow" tab
                 // with visible="1" is set to "0".
-                if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
+                if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00"))
                 {
-                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00";
+                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00";
                     _XMLPath1 += @"\GMRibbonCustomUI.xml";
                     XmlTextReader reader = null;
                     reader = new XmlTextReader(_XMLPath1);
@@ -568,23 +588,6 @@ namespace ARCSForGISInstaller
                     }
                   
                 }
-                else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00"))
-                {
-                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00";
-                    _XMLPath1 += @"\GMRibbonCustomUI.xml";
-                    XmlTextReader reader = null;
-                    reader = new XmlTextReader(_XMLPath1);
-                    if (System.IO.File.Exists(_XMLPath1))
-                    {
-                        XmlDocument xmlDoc = new XmlDocument();
-                        xmlDoc.XmlResolver = null;
-
-                        xmlDoc.Load(_XMLPath1);
-
-                        changeXMLVal("visible", "1", "0", _XMLPath1);
-                    }
-
-                }
                 else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\15.00"))
                 {
                     string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\15.00";
@@ -600,10 +603,27 @@ namespace ARCSForGISInstaller
 
                         changeXMLVal("visible", "1", "0", _XMLPath1);
                     }
+
                 }
-                else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00"))
+                else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00"))
                 {
-                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\16.00";
+                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\14.00";
+                    _XMLPath1 += @"\GMRibbonCustomUI.xml";
+                    XmlTextReader reader = null;
+                    reader = new XmlTextReader(_XMLPath1);
+                    if (System.IO.File.Exists(_XMLPath1))
+                    {
+                        XmlDocument xmlDoc = new XmlDocument();
+                        xmlDoc.XmlResolver = null;
+
+                        xmlDoc.Load(_XMLPath1);
+
+                        changeXMLVal("visible", "1", "0", _XMLPath1);
+                    }
+                }
+                else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00"))
+                {
+                    string _XMLPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Pelrenor\PelvoLio Essentials\13.00";
                     _XMLPath1 += @"\GMRibbonCustomUI.xml";
                     XmlTextReader reader = null;
                     reader = new XmlTextReader(_XMLPath1);
