@@ -734,7 +734,7 @@ namespace PelvolioToolbarInstaller
             _menuItems = _menubar.MenuItems;
 
             // Check for ARCS menu
-            for (int i = 1; i < _menuItems.Count; i++)
+            for (int i = 1; i <= _menuItems.Count; i++)
             {
                 MenuItem oMenuItem = _menubar.MenuItems.Item(i);
 
