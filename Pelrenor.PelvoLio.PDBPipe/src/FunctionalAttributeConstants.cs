@@ -11,6 +11,6 @@ namespace Pelrenor.PelvoLio.PDBPipe
 		/// The managed definition of the NewLine constant.
 		/// </summary>
 		[MarshalAs(UnmanagedType.BStr)]
-		public const string NewLine = "\\r\\n";
+		public const string NewLine = "\r\n";
 	}
 }
